@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+
+namespace ArtNet
+{
+    /// <summary>
+    /// Defines an ArtNet Command Packet.
+    /// </summary>
+    public class ArtNetCommand : ArtNetPacket
+    {
+        /// <summary>
+        /// Command packet carrying a text string. Offsets 12 and 13 are skipped when parsing.
+        /// </summary>
+        private UInt16 _ProtocolVersion;
+        private Byte _OemCodeHi;
+        private Byte _OemCodeLo;
+        private UInt16 _Length;
+        private String _Data;
+
+        /// <summary>
+        /// The ArtNet protocol version for the standard (computed: 14).<br />
+        /// High byte is major revision number.<br />
+        /// Low byte is minor revision number; this value should be incremented for every change to the protocol.
+        /// </summary>
+        public UInt16 ProtocolVersion { get { return this._ProtocolVersion; } }
+        /// <summary>
+        /// The OemCode High byte.
+        /// </summary>
+        public Byte OemCodeHi { get { return this._OemCodeHi; } set { this._OemCodeHi = value; } }
+        /// <summary>
+        /// The OemCode Low byte.
+        /// </summary>
+        public Byte OemCodeLo { get { return this._OemCodeLo; } set { this._OemCodeLo = value; } }
+        /// <summary>
+        /// Length of byte array.
+        /// </summary>
+        public UInt16 Length { get { return this._Length; } set { this._Length = value; } }
+        /// <summary>
+        /// Byte array.<br />
+        /// Space padded string encoded (efficiently) in ISO 8859-1.
+        /// </summary>
+        public String Data { get { return this._Data; } set { this._Data = value; } }
+
+        /// <summary>
+        /// Constructs a ArtNetCommand.
+        /// </summary>
+        /// <param name="OemCodeHi" >The OemCode High byte.</param>
+        /// <param name="OemCodeLo" >The OemCode Low byte.</param>
+        /// <param name="Data"      >A data string to send to ArtNet.</param>
+        public ArtNetCommand(Byte OemCodeHi, Byte OemCodeLo, String Data) : base(ArtNetPacketOpcode.Command)
+        {
+            this._ProtocolVersion = 14;
+
+            this._OemCodeHi = OemCodeHi;
+            this._OemCodeLo = OemCodeLo;
+
+            // Length counts characters, not UTF-8 bytes, so the two differ for text outside ASCII.
+            this._Length = (UInt16)Data.Length;
+            this._Data = Data;
+        }
+
+        /// <summary>
+        /// Constructs a ArtCommand from a received packet.
+        /// </summary>
+        /// <param name="Bytes">The received bytes.</param>
+        public ArtNetCommand(Byte[] Bytes) : base(ArtNetPacketOpcode.Command)
+        {
+            // Buffers shorter than 18 bytes, or null, leave every field at its default value.
+            if ((Bytes != null) && (Bytes.Length >= 18))
+            {
+                _ID = new byte[8];
+                for (int i = 0; i < 8; i++) { _ID[i] = Bytes[i]; }
+                _OpCode = (ArtNetPacketOpcode)Convert.ToUInt16((Bytes[8] + (Bytes[9] << 8)));
+                _ProtocolVersion = Convert.ToUInt16(((Bytes[10] << 8) + Bytes[11]));
+                _OemCodeHi = Bytes[14];
+                _OemCodeLo = Bytes[15];
+                _Length = Convert.ToUInt16(((Bytes[16] << 8) + Bytes[17]));
+                // Reads at most 512 bytes of text, including any padding or NULs on the end.
+                _Data = Encoding.UTF8.GetString(Bytes, 18, Math.Min(512, Bytes.Length - 18));
+            }
+        }
+
+        /// <summary>
+        /// Constructs a ArtNetCommand.
+        /// </summary>
+        public ArtNetCommand() : base(ArtNetPacketOpcode.Command)
+        {
+            this._ProtocolVersion = 14;
+        }
+
+        public override List<Byte> GetBytes()
+        {
+            List<Byte> Bytes = new List<byte>();
+
+            Bytes.AddRange(this._ID);
+            Bytes.Add(Convert.ToByte((((UInt16)this._OpCode) & 0xFF)));
+            Bytes.Add(Convert.ToByte((((UInt16)this._OpCode) >> 8)));
+            Bytes.Add(Convert.ToByte((this._ProtocolVersion >> 8)));
+            Bytes.Add(Convert.ToByte((this._ProtocolVersion & 0xFF)));
+            Bytes.Add(this._OemCodeHi);
+            Bytes.Add(this._OemCodeLo);
+            // The length written is one more than Length, to count the NUL added after the text.
+            Bytes.Add(Convert.ToByte((((this._Length + 1) >> 8))));
+            Bytes.Add(Convert.ToByte((((this._Length + 1) & 0xFF))));
+
+            // Text is sent only when its length is from 1 to 511 characters. Otherwise the header
+            // is written with no text and no NUL, and null Data throws.
+            if ((this._Data.Length > 0) && (this._Data.Length < 512))
+            {
+                Byte[] pData = Encoding.UTF8.GetBytes(this._Data);
+                Bytes.AddRange(pData);
+                Bytes.Add(0x00);
+            }
+
+            return Bytes;
+        }
+    }
+}

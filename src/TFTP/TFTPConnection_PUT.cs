@@ -1,0 +1,48 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.IO;
+
+namespace TFTP
+{
+    class TFTPConnection_PUT : TFTPConnection
+    {
+        private BinaryWriter _FileWriter;
+
+        public TFTPConnection_PUT(DirectoryInfo WorkingDirectory, TFTPRequestPacket Request, IPEndPoint Destination)
+            : base(Request, Destination)
+        {
+            FileStream NewFile = new FileStream(GetLocalPath(WorkingDirectory, Request.FileName), FileMode.Create);
+            _FileWriter = new BinaryWriter(NewFile);
+
+            SendPacket(new TFTPAcknowledgePacket(0));
+        }
+
+        private static string GetLocalPath(DirectoryInfo WorkingDirectory, string FileName)
+        {
+            string BasePath = Path.GetFullPath(WorkingDirectory.FullName).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            string FullPath = Path.GetFullPath(BasePath + FileName);
+            if (!FullPath.StartsWith(BasePath, StringComparison.OrdinalIgnoreCase))
+            {
+                throw new UnauthorizedAccessException("File name is outside the working directory");
+            }
+            return FullPath;
+        }
+
+        protected override void ProcessReceivedPacket(TFTPPacket Packet)
+        {
+            if (this._IsOpen && Packet.OpCode == TFTPOpCode.Data)
+            {
+                TFTPDataPacket DataPacket = (TFTPDataPacket)Packet;
+                _FileWriter.Write(DataPacket.Data);
+                SendPacket(new TFTPAcknowledgePacket(DataPacket.BlockNumber));
+                if (DataPacket.Data.Length < 512)
+                {
+                    _IsOpen = false;
+                    _FileWriter.Flush();
+                    _FileWriter.Close();
+                }
+            }
+        }
+    }
+}
