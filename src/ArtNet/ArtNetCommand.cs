@@ -10,7 +10,7 @@ namespace ArtNet
     public class ArtNetCommand : ArtNetPacket
     {
         /// <summary>
-        /// Command packet carrying a text string. Offsets 12 and 13 are skipped when parsing.
+        /// Command packet carrying a text string: OEM code at 12 and 13, length at 14 and 15, text from 16.
         /// </summary>
         private UInt16 _ProtocolVersion;
         private Byte _OemCodeHi;
@@ -66,18 +66,18 @@ namespace ArtNet
         /// <param name="Bytes">The received bytes.</param>
         public ArtNetCommand(Byte[] Bytes) : base(ArtNetPacketOpcode.Command)
         {
-            // Buffers shorter than 18 bytes, or null, leave every field at its default value.
-            if ((Bytes != null) && (Bytes.Length >= 18))
+            // Buffers shorter than 16 bytes, or null, leave every field at its default value.
+            if ((Bytes != null) && (Bytes.Length >= 16))
             {
                 _ID = new byte[8];
                 for (int i = 0; i < 8; i++) { _ID[i] = Bytes[i]; }
                 _OpCode = (ArtNetPacketOpcode)Convert.ToUInt16((Bytes[8] + (Bytes[9] << 8)));
                 _ProtocolVersion = Convert.ToUInt16(((Bytes[10] << 8) + Bytes[11]));
-                _OemCodeHi = Bytes[14];
-                _OemCodeLo = Bytes[15];
-                _Length = Convert.ToUInt16(((Bytes[16] << 8) + Bytes[17]));
+                _OemCodeHi = Bytes[12];
+                _OemCodeLo = Bytes[13];
+                _Length = Convert.ToUInt16(((Bytes[14] << 8) + Bytes[15]));
                 // Reads at most 512 bytes of text, including any padding or NULs on the end.
-                _Data = Encoding.UTF8.GetString(Bytes, 18, Math.Min(512, Bytes.Length - 18));
+                _Data = Encoding.UTF8.GetString(Bytes, 16, Math.Min(512, Bytes.Length - 16));
             }
         }
 

@@ -1,5 +1,3 @@
-using System.Collections.ObjectModel;
-
 namespace ArtNet
 {
     /// <summary>
@@ -60,6 +58,7 @@ namespace ArtNet
         RequestSettings = 0x00,
         UpdateNetwork = 0x81,
         UpdateUniverse = 0x84,
+        DoNothing = 0x80,
         EnterBootloader = 0xC0
     }
 
@@ -104,16 +103,6 @@ namespace ArtNet
 
 namespace RDM
 {
-    public enum RDMCommandClassEnum
-    {
-        Discovery_Command = 0x10,
-        Discovery_Command_Response = 0x11,
-        Get_Command = 0x20,
-        Get_Command_Response = 0x21,
-        Set_Command = 0x30,
-        Set_Command_Response = 0x31
-    }
-
 	public enum RDMNACKReason
 	{
 		Unknown_PID,
@@ -126,11 +115,5 @@ namespace RDM
 		Buffer_Full,
 		Packet_Size_Unsupported,
         Sub_Device_Out_Of_Range
-    }
-
-    public interface IParameterData
-    {
-        ReadOnlyCollection<byte> Bytes { get;  }
-        RDMParameterIDEnum ParameterID { get; }
     }
 }

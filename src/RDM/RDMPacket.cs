@@ -19,14 +19,6 @@ namespace RDM
         Set_Command_Response = 0x31,
     }
 
-    public enum RDMResponseTypeEnum : Byte
-    {
-        Response_Type_ACK = 0x00,
-        Response_Type_ACK_TIMER = 0x01,
-        Response_Type_NACK_Reason = 0x02,
-        Not_RDM_Response = 0xFF,
-    }
-
     public abstract class RDMPacket
     {
         /// <summary>

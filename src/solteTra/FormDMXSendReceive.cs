@@ -70,6 +70,7 @@ namespace solteTra
 
             }
             _Communicator.ReceivedArtNetPacketEvent += new ArtnetCommunicator.ArtNetPacketHandler(_Communicator_ReceivedArtNetPacketEvent);
+            universeSelectorRX.UniverseChangedEvent += universeSelectorRX_UniverseChangedEvent;
 
             _AnimationMode = new AnimationModeManual();
             SetButtonColors(Color.LightGreen, buttonManual);
@@ -94,7 +95,7 @@ namespace solteTra
         }
 
         //On universe change
-        void universeSelectorRX_UniverseChangedEvent(UniverseSelector Source, byte Universe)
+        void universeSelectorRX_UniverseChangedEvent(UniverseSelector Source, ushort Universe)
         {
             // Drops all known sources so merging restarts with only senders on the new universe.
             _ReceivedPackets.Clear();

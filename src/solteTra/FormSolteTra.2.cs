@@ -327,23 +327,23 @@ namespace solteTra
                 packet.OutputType[i] = Convert.ToByte(_LeDMXPortConfiguration[i].OutputType);
                 packet.LengthPixels[i] = Convert.ToUInt16(_LeDMXPortConfiguration[i].LengthPixels);
                 packet.GroupSize[i] = Convert.ToByte(_LeDMXPortConfiguration[i].GroupSize);
-                packet.ColourOrder[i] = Convert.ToUInt16(_LeDMXPortConfiguration[i].ColourOrder);
+                packet.ColourOrder[i] = Convert.ToByte(_LeDMXPortConfiguration[i].ColourOrder);
                 packet.StartUniverse[i] = (ushort)_LeDMXPortConfiguration[i].StartUniverse;
                 packet.StartChannel[i] = (ushort)_LeDMXPortConfiguration[i].StartChannel;
                 packet.Reverse[i] = Convert.ToByte(_LeDMXPortConfiguration[i].Reverse);
                 packet.ZigZag[i] = Convert.ToByte(_LeDMXPortConfiguration[i].ZigZag);
-                packet.NullPixels[i] = Convert.ToUInt16(_LeDMXPortConfiguration[i].NullPixels);
+                packet.NullPixels[i] = Convert.ToByte(_LeDMXPortConfiguration[i].NullPixels);
 
                 // Port 2
                 packet.OutputType[i + 4] = Convert.ToByte(_LeDMXPortConfiguration[i].OutputType);
                 packet.LengthPixels[i + 4] = Convert.ToUInt16(_LeDMXPortConfiguration[i].LengthPixels);
                 packet.GroupSize[i + 4] = Convert.ToByte(_LeDMXPortConfiguration[i].GroupSizeAlt);
-                packet.ColourOrder[i + 4] = Convert.ToUInt16(_LeDMXPortConfiguration[i].ColourOrder);
+                packet.ColourOrder[i + 4] = Convert.ToByte(_LeDMXPortConfiguration[i].ColourOrder);
                 packet.StartUniverse[i + 4] = (ushort)_LeDMXPortConfiguration[i].StartUniverseAlt;
                 packet.StartChannel[i + 4] = (ushort)_LeDMXPortConfiguration[i].StartChannelAlt;
                 packet.Reverse[i + 4] = Convert.ToByte(_LeDMXPortConfiguration[i].ReverseAlt);
                 packet.ZigZag[i + 4] = Convert.ToByte(_LeDMXPortConfiguration[i].ZigZagAlt);
-                packet.NullPixels[i + 4] = Convert.ToUInt16(_LeDMXPortConfiguration[i].NullPixels);
+                packet.NullPixels[i + 4] = Convert.ToByte(_LeDMXPortConfiguration[i].NullPixels);
             }
             // The unused slots 8-15 get fixed defaults of 170 pixels, group 1 and channel 1, with
             // start universe i - 1, so slot 8 starts at universe 7.

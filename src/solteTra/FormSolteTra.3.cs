@@ -1014,9 +1014,12 @@ namespace solteTra
                 RemovePortTabs();
                 UpdateNodeReport("");
             }
-            //Update timecode-related device
-            _Recorder.SelectedDevice = Device;
-            _DiagnosticsLog.SelectedDevice = Device;
+            //Update timecode-related device; with no adapter these windows are never created
+            if (_Recorder != null)
+            {
+                _Recorder.SelectedDevice = Device;
+                _DiagnosticsLog.SelectedDevice = Device;
+            }
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using LaserDMX;
 
 namespace solteTra {
     public partial class FormSolteTra : Form {

@@ -95,7 +95,7 @@ namespace solteTra
 			// Operation modes other than these three write no OperationMode line.
 			if (Port.OperationMode == ArtNet.OperationMode.Transmit)
 				File.WriteLine(makeKeyValuePair(Prefix + "OperationMode", "Output", false));
-			else if (Port.OperationMode == ArtNet.OperationMode.CaptureArtNet)
+			else if (Port.OperationMode == ArtNet.OperationMode.Receive)
 				File.WriteLine(makeKeyValuePair(Prefix + "OperationMode", "InputArtNet", false));
 			else if (Port.OperationMode == ArtNet.OperationMode.ReceivesACN)
 				File.WriteLine(makeKeyValuePair(Prefix + "OperationMode", "InputsACN", false));
