@@ -555,9 +555,8 @@ namespace ArtNet
             bytes.Add(tempBytes[2]);
             bytes.Add(tempBytes[3]);
 
-            // Port is written high byte first, while the constructor reads it low byte first.
-            bytes.Add(Convert.ToByte(this._Port >> 8));
             bytes.Add(Convert.ToByte(this._Port & 0xFF));
+            bytes.Add(Convert.ToByte(this._Port >> 8));
 
             bytes.Add(Convert.ToByte(this._FirmwareVersion & 0xFF));
             bytes.Add(Convert.ToByte(this._FirmwareVersion >> 8));

@@ -275,6 +275,7 @@ namespace solteTra
             // 
             // labelSubnetMask
             // 
+            this.labelSubnetMask.AutoSize = true;
             this.labelSubnetMask.Location = new System.Drawing.Point(132, 19);
             this.labelSubnetMask.Name = "labelSubnetMask";
             this.labelSubnetMask.Size = new System.Drawing.Size(120, 13);
@@ -298,6 +299,7 @@ namespace solteTra
             // 
             // labelUDPPort
             // 
+            this.labelUDPPort.AutoSize = true;
             this.labelUDPPort.Location = new System.Drawing.Point(6, 15);
             this.labelUDPPort.Name = "labelUDPPort";
             this.labelUDPPort.Size = new System.Drawing.Size(44, 13);
@@ -305,6 +307,7 @@ namespace solteTra
             // 
             // labelFirmwareAltPort
             // 
+            this.labelFirmwareAltPort.AutoSize = true;
             this.labelFirmwareAltPort.Location = new System.Drawing.Point(52, 15);
             this.labelFirmwareAltPort.Name = "labelFirmwareAltPort";
             this.labelFirmwareAltPort.Size = new System.Drawing.Size(200, 13);
@@ -363,6 +366,7 @@ namespace solteTra
             // 
             // labelArtPollBroadcast
             // 
+            this.labelArtPollBroadcast.AutoSize = true;
             this.labelArtPollBroadcast.Visible = false;
             this.labelArtPollBroadcast.Location = new System.Drawing.Point(132, 215);
             this.labelArtPollBroadcast.Name = "labelArtPollBroadcast";
@@ -433,6 +437,7 @@ namespace solteTra
             // 
             // labelDeviceLabel
             // 
+            this.labelDeviceLabel.AutoSize = true;
             this.labelDeviceLabel.Location = new System.Drawing.Point(6, 8);
             this.labelDeviceLabel.Name = "labelDeviceLabel";
             this.labelDeviceLabel.Size = new System.Drawing.Size(60, 13);
@@ -440,6 +445,7 @@ namespace solteTra
             // 
             // labelDevice
             // 
+            this.labelDevice.AutoSize = true;
             this.labelDevice.Location = new System.Drawing.Point(70, 8);
             this.labelDevice.Name = "labelDevice";
             this.labelDevice.Size = new System.Drawing.Size(220, 13);
@@ -447,6 +453,7 @@ namespace solteTra
             // 
             // labelFirmwareVersion
             // 
+            this.labelFirmwareVersion.AutoSize = true;
             this.labelFirmwareVersion.Location = new System.Drawing.Point(6, 26);
             this.labelFirmwareVersion.Name = "labelFirmwareVersion";
             this.labelFirmwareVersion.Size = new System.Drawing.Size(60, 13);
@@ -454,6 +461,7 @@ namespace solteTra
             // 
             // labelFirmwareVersionValue
             // 
+            this.labelFirmwareVersionValue.AutoSize = true;
             this.labelFirmwareVersionValue.Location = new System.Drawing.Point(70, 26);
             this.labelFirmwareVersionValue.Name = "labelFirmwareVersionValue";
             this.labelFirmwareVersionValue.Size = new System.Drawing.Size(100, 13);
@@ -461,6 +469,7 @@ namespace solteTra
             // 
             // labelESTA
             // 
+            this.labelESTA.AutoSize = true;
             this.labelESTA.Location = new System.Drawing.Point(176, 26);
             this.labelESTA.Name = "labelESTA";
             this.labelESTA.Size = new System.Drawing.Size(40, 13);
@@ -468,6 +477,7 @@ namespace solteTra
             // 
             // labelESTAValue
             // 
+            this.labelESTAValue.AutoSize = true;
             this.labelESTAValue.Location = new System.Drawing.Point(218, 26);
             this.labelESTAValue.Name = "labelESTAValue";
             this.labelESTAValue.Size = new System.Drawing.Size(76, 13);
@@ -483,6 +493,7 @@ namespace solteTra
             // 
             // labelTargetIP
             // 
+            this.labelTargetIP.AutoSize = true;
             this.labelTargetIP.Location = new System.Drawing.Point(6, 18);
             this.labelTargetIP.Name = "labelTargetIP";
             this.labelTargetIP.Size = new System.Drawing.Size(118, 13);
@@ -498,6 +509,7 @@ namespace solteTra
             // 
             // labelMAC
             // 
+            this.labelMAC.AutoSize = true;
             this.labelMAC.Location = new System.Drawing.Point(6, 18);
             this.labelMAC.Name = "labelMAC";
             this.labelMAC.Size = new System.Drawing.Size(122, 13);
@@ -505,6 +517,7 @@ namespace solteTra
             // 
             // labelName
             // 
+            this.labelName.AutoSize = true;
             this.labelName.Location = new System.Drawing.Point(6, 52);
             this.labelName.Name = "labelName";
             this.labelName.Size = new System.Drawing.Size(70, 13);
@@ -520,6 +533,7 @@ namespace solteTra
             // 
             // labelShortName
             // 
+            this.labelShortName.AutoSize = true;
             this.labelShortName.Location = new System.Drawing.Point(6, 76);
             this.labelShortName.Name = "labelShortName";
             this.labelShortName.Size = new System.Drawing.Size(70, 13);
@@ -625,6 +639,7 @@ namespace solteTra
             // 
             // labelIGMPUnsolicitedPeriod
             // 
+            this.labelIGMPUnsolicitedPeriod.AutoSize = true;
             this.labelIGMPUnsolicitedPeriod.Location = new System.Drawing.Point(8, 43);
             this.labelIGMPUnsolicitedPeriod.Name = "labelIGMPUnsolicitedPeriod";
             this.labelIGMPUnsolicitedPeriod.Size = new System.Drawing.Size(90, 13);
@@ -758,6 +773,7 @@ namespace solteTra
             // 
             // labelSyncType
             // 
+            this.labelSyncType.AutoSize = true;
             this.labelSyncType.Location = new System.Drawing.Point(6, 10);
             this.labelSyncType.Name = "labelSyncType";
             this.labelSyncType.Size = new System.Drawing.Size(80, 13);
@@ -782,6 +798,7 @@ namespace solteTra
             // 
             // labelMappingMode
             // 
+            this.labelMappingMode.AutoSize = true;
             this.labelMappingMode.Location = new System.Drawing.Point(6, 37);
             this.labelMappingMode.Name = "labelMappingMode";
             this.labelMappingMode.Size = new System.Drawing.Size(80, 13);
@@ -803,6 +820,7 @@ namespace solteTra
             // 
             // labelAltPriority
             // 
+            this.labelAltPriority.AutoSize = true;
             this.labelAltPriority.Location = new System.Drawing.Point(6, 66);
             this.labelAltPriority.Name = "labelAltPriority";
             this.labelAltPriority.Size = new System.Drawing.Size(80, 13);
@@ -886,6 +904,7 @@ namespace solteTra
             // 
             // labelArtNet3
             // 
+            this.labelArtNet3.AutoSize = true;
             this.labelArtNet3.Location = new System.Drawing.Point(8, 16);
             this.labelArtNet3.Name = "labelArtNet3";
             this.labelArtNet3.Size = new System.Drawing.Size(70, 13);
@@ -893,6 +912,7 @@ namespace solteTra
             // 
             // labelSACN
             // 
+            this.labelSACN.AutoSize = true;
             this.labelSACN.Location = new System.Drawing.Point(80, 16);
             this.labelSACN.Name = "labelSACN";
             this.labelSACN.Size = new System.Drawing.Size(70, 13);
@@ -900,6 +920,7 @@ namespace solteTra
             // 
             // labelArtNet32
             // 
+            this.labelArtNet32.AutoSize = true;
             this.labelArtNet32.Location = new System.Drawing.Point(280, 16);
             this.labelArtNet32.Name = "labelArtNet32";
             this.labelArtNet32.Size = new System.Drawing.Size(70, 13);
@@ -907,6 +928,7 @@ namespace solteTra
             // 
             // labelSACN2
             // 
+            this.labelSACN2.AutoSize = true;
             this.labelSACN2.Location = new System.Drawing.Point(352, 16);
             this.labelSACN2.Name = "labelSACN2";
             this.labelSACN2.Size = new System.Drawing.Size(70, 13);
@@ -1119,6 +1141,7 @@ namespace solteTra
             // 
             // labelRecordTriggerUniverse
             // 
+            this.labelRecordTriggerUniverse.AutoSize = true;
             this.labelRecordTriggerUniverse.Location = new System.Drawing.Point(8, 80);
             this.labelRecordTriggerUniverse.Name = "labelRecordTriggerUniverse";
             this.labelRecordTriggerUniverse.Size = new System.Drawing.Size(70, 13);
@@ -1132,6 +1155,7 @@ namespace solteTra
             // 
             // labelRecordTriggerChannel
             // 
+            this.labelRecordTriggerChannel.AutoSize = true;
             this.labelRecordTriggerChannel.Location = new System.Drawing.Point(8, 104);
             this.labelRecordTriggerChannel.Name = "labelRecordTriggerChannel";
             this.labelRecordTriggerChannel.Size = new System.Drawing.Size(70, 13);
@@ -1228,6 +1252,7 @@ namespace solteTra
             // 
             // labelMasterLevelChannel
             // 
+            this.labelMasterLevelChannel.AutoSize = true;
             this.labelMasterLevelChannel.Location = new System.Drawing.Point(160, 160);
             this.labelMasterLevelChannel.Name = "labelMasterLevelChannel";
             this.labelMasterLevelChannel.Size = new System.Drawing.Size(50, 13);
@@ -1242,6 +1267,7 @@ namespace solteTra
             // 
             // labelPlaybackGroup
             // 
+            this.labelPlaybackGroup.AutoSize = true;
             this.labelPlaybackGroup.Location = new System.Drawing.Point(8, 182);
             this.labelPlaybackGroup.Name = "labelPlaybackGroup";
             this.labelPlaybackGroup.Size = new System.Drawing.Size(100, 13);
@@ -1308,6 +1334,7 @@ namespace solteTra
             // 
             // labelPlaybackTriggerUniverse
             // 
+            this.labelPlaybackTriggerUniverse.AutoSize = true;
             this.labelPlaybackTriggerUniverse.Location = new System.Drawing.Point(8, 118);
             this.labelPlaybackTriggerUniverse.Name = "labelPlaybackTriggerUniverse";
             this.labelPlaybackTriggerUniverse.Size = new System.Drawing.Size(120, 13);
@@ -1332,6 +1359,7 @@ namespace solteTra
             // 
             // labelTFTPClientIP
             // 
+            this.labelTFTPClientIP.AutoSize = true;
             this.labelTFTPClientIP.Location = new System.Drawing.Point(8, 20);
             this.labelTFTPClientIP.Name = "labelTFTPClientIP";
             this.labelTFTPClientIP.Size = new System.Drawing.Size(90, 13);
@@ -1385,6 +1413,7 @@ namespace solteTra
             // 
             // labelTimeZone
             // 
+            this.labelTimeZone.AutoSize = true;
             this.labelTimeZone.Location = new System.Drawing.Point(8, 20);
             this.labelTimeZone.Name = "labelTimeZone";
             this.labelTimeZone.Size = new System.Drawing.Size(80, 13);
@@ -1399,6 +1428,7 @@ namespace solteTra
             // 
             // labelNTPServerIP
             // 
+            this.labelNTPServerIP.AutoSize = true;
             this.labelNTPServerIP.Location = new System.Drawing.Point(8, 46);
             this.labelNTPServerIP.Name = "labelNTPServerIP";
             this.labelNTPServerIP.Size = new System.Drawing.Size(80, 13);
@@ -1413,6 +1443,7 @@ namespace solteTra
             // 
             // labelNTPPollInterval
             // 
+            this.labelNTPPollInterval.AutoSize = true;
             this.labelNTPPollInterval.Location = new System.Drawing.Point(8, 70);
             this.labelNTPPollInterval.Name = "labelNTPPollInterval";
             this.labelNTPPollInterval.Size = new System.Drawing.Size(80, 13);
@@ -1427,6 +1458,7 @@ namespace solteTra
             // 
             // labelNTPPollIntervalHours
             // 
+            this.labelNTPPollIntervalHours.AutoSize = true;
             this.labelNTPPollIntervalHours.Location = new System.Drawing.Point(134, 70);
             this.labelNTPPollIntervalHours.Name = "labelNTPPollIntervalHours";
             this.labelNTPPollIntervalHours.Size = new System.Drawing.Size(40, 13);
@@ -1506,6 +1538,7 @@ namespace solteTra
             // 
             // labelDSTBeginMonth
             // 
+            this.labelDSTBeginMonth.AutoSize = true;
             this.labelDSTBeginMonth.Location = new System.Drawing.Point(2, 6);
             this.labelDSTBeginMonth.Name = "labelDSTBeginMonth";
             this.labelDSTBeginMonth.Size = new System.Drawing.Size(46, 13);
@@ -1534,6 +1567,7 @@ namespace solteTra
             // 
             // labelDSTBeginWeekNumber
             // 
+            this.labelDSTBeginWeekNumber.AutoSize = true;
             this.labelDSTBeginWeekNumber.Location = new System.Drawing.Point(146, 6);
             this.labelDSTBeginWeekNumber.Name = "labelDSTBeginWeekNumber";
             this.labelDSTBeginWeekNumber.Size = new System.Drawing.Size(36, 13);
@@ -1555,6 +1589,7 @@ namespace solteTra
             // 
             // labelDSTBeginWeekDay
             // 
+            this.labelDSTBeginWeekDay.AutoSize = true;
             this.labelDSTBeginWeekDay.Location = new System.Drawing.Point(2, 32);
             this.labelDSTBeginWeekDay.Name = "labelDSTBeginWeekDay";
             this.labelDSTBeginWeekDay.Size = new System.Drawing.Size(46, 13);
@@ -1578,6 +1613,7 @@ namespace solteTra
             // 
             // labelDSTBeginDay
             // 
+            this.labelDSTBeginDay.AutoSize = true;
             this.labelDSTBeginDay.Location = new System.Drawing.Point(146, 32);
             this.labelDSTBeginDay.Name = "labelDSTBeginDay";
             this.labelDSTBeginDay.Size = new System.Drawing.Size(36, 13);
@@ -1593,6 +1629,7 @@ namespace solteTra
             // 
             // labelDSTBeginHour
             // 
+            this.labelDSTBeginHour.AutoSize = true;
             this.labelDSTBeginHour.Location = new System.Drawing.Point(2, 58);
             this.labelDSTBeginHour.Name = "labelDSTBeginHour";
             this.labelDSTBeginHour.Size = new System.Drawing.Size(46, 13);
@@ -1623,6 +1660,7 @@ namespace solteTra
             // 
             // labelDSTEndMonth
             // 
+            this.labelDSTEndMonth.AutoSize = true;
             this.labelDSTEndMonth.Location = new System.Drawing.Point(2, 6);
             this.labelDSTEndMonth.Name = "labelDSTEndMonth";
             this.labelDSTEndMonth.Size = new System.Drawing.Size(46, 13);
@@ -1651,6 +1689,7 @@ namespace solteTra
             // 
             // labelDSTEndWeekNumber
             // 
+            this.labelDSTEndWeekNumber.AutoSize = true;
             this.labelDSTEndWeekNumber.Location = new System.Drawing.Point(146, 6);
             this.labelDSTEndWeekNumber.Name = "labelDSTEndWeekNumber";
             this.labelDSTEndWeekNumber.Size = new System.Drawing.Size(36, 13);
@@ -1672,6 +1711,7 @@ namespace solteTra
             // 
             // labelDSTEndWeekDay
             // 
+            this.labelDSTEndWeekDay.AutoSize = true;
             this.labelDSTEndWeekDay.Location = new System.Drawing.Point(2, 32);
             this.labelDSTEndWeekDay.Name = "labelDSTEndWeekDay";
             this.labelDSTEndWeekDay.Size = new System.Drawing.Size(46, 13);
@@ -1695,6 +1735,7 @@ namespace solteTra
             // 
             // labelDSTEndDay
             // 
+            this.labelDSTEndDay.AutoSize = true;
             this.labelDSTEndDay.Location = new System.Drawing.Point(146, 32);
             this.labelDSTEndDay.Name = "labelDSTEndDay";
             this.labelDSTEndDay.Size = new System.Drawing.Size(36, 13);
@@ -1710,6 +1751,7 @@ namespace solteTra
             // 
             // labelDSTEndHour
             // 
+            this.labelDSTEndHour.AutoSize = true;
             this.labelDSTEndHour.Location = new System.Drawing.Point(2, 58);
             this.labelDSTEndHour.Name = "labelDSTEndHour";
             this.labelDSTEndHour.Size = new System.Drawing.Size(46, 13);

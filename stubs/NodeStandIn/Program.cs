@@ -1,0 +1,386 @@
+// Node stand-in: a console program that plays one Art-Net node of the configured family so the
+// configuration tool can be run without hardware. It is not a device: it keeps its settings,
+// names, shows and DMX in memory and in its folder, and reads and writes every packet with the
+// project's own classes.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using ArtNet;
+using TFTP;
+
+namespace NodeStandIn
+{
+    class Node
+    {
+        IPAddress _IP = IPAddress.Parse("2.0.0.10"), _Mask = IPAddress.Parse("255.0.0.0"), _Gateway = IPAddress.Any;
+        byte[] _MAC = { 0x00, 0x1A, 0x19, 0x34, 0x00, 0x0A };
+        ushort _Firmware = 0x0C03;          // low byte major, high byte minor: 3.12
+        byte _Ports = 4;
+        DirectoryInfo _Folder = new DirectoryInfo(".");
+        string _ShortName = "Node", _LongName = "Art-Net node stand-in", _NodeReport = "#0001 [0000] Power On";
+
+        ArtNetPacketSettings _Settings;
+        ArtNetPacketSettingsNew _SettingsNew = new ArtNetPacketSettingsNew();
+        ArtNetPacketLeDMXSettings _LeDMXSettings = new ArtNetPacketLeDMXSettings();
+        readonly Dictionary<ushort, byte[]> _Universes = new Dictionary<ushort, byte[]>();
+        readonly Dictionary<int, string> _Descriptions = new Dictionary<int, string>(), _FollowOns = new Dictionary<int, string>();
+        string _Script = "";
+        int _SelectedShow, _RecordingShow = -1;
+        TimeSpan _ClockOffset = TimeSpan.Zero;
+        IPEndPoint _Controller, _DiagnosticsTo;
+        TFTPServer _TFTPServer;
+        readonly object _Lock = new object();
+
+        public Node(string[] args)
+        {
+            for (int i = 0; i + 1 < args.Length; i += 2)
+            {
+                string v = args[i + 1];
+                switch (args[i])
+                {
+                    case "--ip": _IP = IPAddress.Parse(v); break;
+                    case "--mac": _MAC = v.Split(':').Select(b => byte.Parse(b, NumberStyles.HexNumber)).ToArray(); break;
+                    case "--firmware": var f = v.Split('.'); _Firmware = (ushort)(byte.Parse(f[0]) | (byte.Parse(f[1]) << 8)); break;
+                    case "--ports": _Ports = byte.Parse(v); break;
+                    case "--folder": _Folder = Directory.CreateDirectory(v); break;
+                    default: throw new ArgumentException("unknown option " + args[i]);
+                }
+            }
+            _Settings = new ArtNetPacketSettings(_Ports);
+            for (int i = 0; i < 4; i++)
+            {
+                // Port 1 outputs the DMX it receives; the last port reads it back through a loop-back cable.
+                foreach (var port in new[] { i < _Ports ? _Settings.PortSettings[i] : null, _SettingsNew.PortSettings[i] })
+                {
+                    if (port == null) continue;
+                    port.DMXUniverse = (ushort)i;
+                    port.OperationMode = (i == _Ports - 1 && _Ports > 1) ? OperationMode.Transmit : OperationMode.Receive;
+                    port.UpdateRate = 40;
+                }
+            }
+        }
+
+        public void Run()
+        {
+            foreach (int port in new[] { 6454, 16454 })
+            {
+                var client = new UdpClient(new IPEndPoint(IPAddress.Any, port)) { EnableBroadcast = true };
+                new Thread(() => Receive(client)) { IsBackground = true }.Start();
+            }
+            Console.WriteLine("node {0} MAC {1} firmware {2}.{3} ports {4} folder {5}", _IP, BitConverter.ToString(_MAC), _Firmware & 0xFF, _Firmware >> 8, _Ports, _Folder.FullName);
+            while (true)
+            {
+                Thread.Sleep(100);
+                SendLoopBack();
+            }
+        }
+
+        void Receive(UdpClient client)
+        {
+            while (true)
+            {
+                var from = new IPEndPoint(IPAddress.Any, 0);
+                byte[] bytes = client.Receive(ref from);
+                try
+                {
+                    lock (_Lock)
+                    {
+                        string done = Handle(client, from, bytes);
+                        if (done != null)
+                        {
+                            Say(client, done);
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine("error on packet from {0}: {1}", from, ex.Message);
+                }
+            }
+        }
+
+        void Send(UdpClient client, IPEndPoint to, ArtNetPacket packet, ArtNetPacketOpcode? opcode = null)
+        {
+            byte[] bytes = packet.GetBytes().ToArray();
+            if (opcode.HasValue)
+            {
+                bytes[8] = (byte)((ushort)opcode.Value & 0xFF);
+                bytes[9] = (byte)((ushort)opcode.Value >> 8);
+            }
+            client.Send(bytes, bytes.Length, to);
+        }
+
+        /// <summary>
+        /// Prints what was done and, with diagnostics enabled, sends it as DiagData.
+        /// </summary>
+        void Say(UdpClient client, string line)
+        {
+            Console.WriteLine(line);
+            if (_DiagnosticsTo != null)
+            {
+                Send(client, _DiagnosticsTo, new ArtNetPacketDiagData(Encoding.ASCII.GetBytes(line).ToList()) { Priority = 0x10 });
+            }
+        }
+
+        string Handle(UdpClient client, IPEndPoint from, byte[] bytes)
+        {
+            if (ArtNetPacket.IsArtNetPacket(bytes, ArtNetPacketOpcode.Poll, 14))
+            {
+                _Controller = from;
+                Send(client, from, PollReply(from.Port));
+                return "ArtPoll from " + from + ": replied " + _IP + " " + _ShortName;
+            }
+            if (ArtNetPacket.IsArtNetPacket(bytes, ArtNetPacketOpcode.Snapshot, 14))
+            {
+                var taken = new List<string>();
+                for (int i = 0; i < 4; i++)
+                {
+                    if ((bytes[13] & (1 << i)) != 0)
+                    {
+                        ushort universe = _SettingsNew.PortSettings[i].DMXUniverse;
+                        byte[] values;
+                        File.WriteAllBytes(Path.Combine(_Folder.FullName, "snapshot" + (i + 1) + ".dmx"), _Universes.TryGetValue(universe, out values) ? values : new byte[512]);
+                        taken.Add((i + 1).ToString());
+                    }
+                }
+                _NodeReport = "#0001 [0001] Snapshot port " + string.Join(",", taken);
+                return "ArtSnapshot: stored scene of port " + string.Join(",", taken);
+            }
+            if (ArtNetPacket.IsArtNetPacket(bytes, ArtNetPacketOpcode.TimeSync, 24))
+            {
+                var time = new DateTime((bytes[20] << 8 | bytes[21]) + 1900, bytes[19] + 1, bytes[18], bytes[17], bytes[16], bytes[15]);
+                _ClockOffset = time - DateTime.Now;
+                return "ArtTimeSync: clock set to " + Clock();
+            }
+            ArtNetPacket packet = ArtNetPacket.FromBytes(bytes, from.Address);
+            if (packet is ArtNetPacketSettings)
+            {
+                var settings = (ArtNetPacketSettings)packet;
+                if (settings.Command == SettingsCommand.RequestSettings)
+                {
+                    _Settings.MAC = _MAC; _Settings.IP = _IP; _Settings.SubnetMask = _Mask; _Settings.Gateway = _Gateway;
+                    Send(client, from, _Settings, ArtNetPacketOpcode.SettingsReply);
+                    return "Settings request: replied";
+                }
+                if (settings.Command == SettingsCommand.EnterBootloader) return EnterBootloader();
+                _Settings = settings;
+                return "Settings " + settings.Command + ": " + Store(settings.IP, settings.SubnetMask, settings.Gateway, settings.PortSettings);
+            }
+            if (packet is ArtNetPacketSettingsNew)
+            {
+                var settings = (ArtNetPacketSettingsNew)packet;
+                if (!settings.MAC.SequenceEqual(_MAC) && settings.MAC.Any(b => b != 0)) return null;
+                if (settings.Command == SettingsCommand.RequestSettings)
+                {
+                    _SettingsNew.MAC = _MAC; _SettingsNew.IP = _IP; _SettingsNew.SubnetMask = _Mask; _SettingsNew.Gateway = _Gateway;
+                    Send(client, from, _SettingsNew, ArtNetPacketOpcode.SettingsNewReply);
+                    return "SettingsNew request: replied";
+                }
+                if (settings.Command == SettingsCommand.EnterBootloader) return EnterBootloader();
+                _SettingsNew = settings;
+                return "SettingsNew " + settings.Command + ": " + Store(settings.IP, settings.SubnetMask, settings.Gateway, settings.PortSettings)
+                    + ", TFTP client " + settings.Tftp_Client_IPaddr + ", NTP " + settings.NTP_Server_IP + ", playback group " + settings.PlaybackGroup;
+            }
+            if (packet is ArtNetPacketLeDMXSettings)
+            {
+                var settings = (ArtNetPacketLeDMXSettings)packet;
+                if (settings.Command == SettingsCommand.RequestSettings)
+                {
+                    _LeDMXSettings.MAC = _MAC; _LeDMXSettings.IP = _IP; _LeDMXSettings.SubnetMask = _Mask; _LeDMXSettings.Gateway = _Gateway;
+                    Send(client, from, _LeDMXSettings, ArtNetPacketOpcode.LeDMXSettingsReply);
+                    return "LeDMXSettings request: replied";
+                }
+                _LeDMXSettings = settings;
+                if (!settings.IP.Equals(IPAddress.Any)) { _IP = settings.IP; _Mask = settings.SubnetMask; _Gateway = settings.Gateway; }
+                WriteConfiguration("pixels", "sync " + settings.SyncMode + ", mapping " + settings.MappingMode + ", rate " + settings.OutputRate + ", group sizes " + string.Join(",", settings.GroupSize));
+                return "LeDMXSettings " + settings.Command + ": sync " + settings.SyncMode + " mapping " + settings.MappingMode + " rate " + settings.OutputRate + " pixels " + string.Join(",", settings.LengthPixels.Take(4));
+            }
+            if (packet is ArtNetPacketAddress)
+            {
+                var address = (ArtNetPacketAddress)packet;
+                _ShortName = address.ShortName.TrimEnd('\0', ' ');
+                _LongName = address.LongName.TrimEnd('\0', ' ');
+                Send(client, from, PollReply(from.Port));
+                return "ArtAddress: names now " + _ShortName + " / " + _LongName;
+            }
+            if (packet is ArtNetCommand)
+            {
+                string command = ((ArtNetCommand)packet).Data.TrimEnd('\0', ' ');
+                if (command.StartsWith("DELETE="))
+                {
+                    var file = new FileInfo(Path.Combine(_Folder.FullName, command.Substring(7)));
+                    bool existed = file.Exists;
+                    file.Delete();
+                    return "ArtCommand " + command + ": " + (existed ? "deleted" : "no such file");
+                }
+                return "ArtCommand " + command + ": ignored";
+            }
+            if (packet is ArtNetPacketDMX)
+            {
+                var dmx = (ArtNetPacketDMX)packet;
+                _Universes[dmx.Universe] = dmx.Data.ToArray();
+                if (_RecordingShow > 0)
+                {
+                    using (var capture = File.Open(ShowFile(_RecordingShow), FileMode.Append)) capture.Write(dmx.Data.ToArray(), 0, dmx.Data.Count);
+                }
+                return null;
+            }
+            if (packet is ArtNetTrigger)
+            {
+                return Trigger(client, from, (ArtNetTrigger)packet);
+            }
+            return null;
+        }
+
+        string Store(IPAddress ip, IPAddress mask, IPAddress gateway, ArtnetPortSettings[] ports)
+        {
+            if (!ip.Equals(IPAddress.Any))
+            {
+                _IP = ip; _Mask = mask; _Gateway = gateway;
+            }
+            string text = "network " + _IP + "/" + _Mask + " gw " + _Gateway + ", ports " + string.Join(" ", ports.Select(p => p.OperationMode + ":" + p.DMXUniverse + "@" + p.DiscoveryPeriod + "s"));
+            WriteConfiguration("settings", text);
+            return text;
+        }
+
+        void WriteConfiguration(string key, string value)
+        {
+            File.AppendAllText(Path.Combine(_Folder.FullName, "conf.yml"), key + ": \"" + value + "\"\n");
+        }
+
+        string EnterBootloader()
+        {
+            if (_TFTPServer == null)
+            {
+                _TFTPServer = new TFTPServer(_Folder);
+            }
+            _NodeReport = "#0001 [0002] Bootloader";
+            return "EnterBootloader: TFTP server on port 69 in " + _Folder.FullName;
+        }
+
+        string ShowFile(int show)
+        {
+            return Path.Combine(_Folder.FullName, "show" + show.ToString("000") + ".cap");
+        }
+
+        string Clock()
+        {
+            return (DateTime.Now + _ClockOffset).ToString("yyyy-MM-dd HH:mm:ss");
+        }
+
+        string Trigger(UdpClient client, IPEndPoint from, ArtNetTrigger trigger)
+        {
+            string data = (trigger.Data ?? "").TrimEnd('\0');
+            string answer = null;
+            int show = trigger.SubKey;
+            switch (trigger.Key)
+            {
+                case 2:
+                    if (trigger.SubKey == 'R') { _RecordingShow = _SelectedShow; File.WriteAllBytes(ShowFile(_SelectedShow), new byte[0]); }
+                    if (trigger.SubKey == 'S') _RecordingShow = -1;
+                    return "ArtTrigger " + (char)trigger.SubKey + " show " + _SelectedShow;
+                case 3:
+                    _SelectedShow = show;
+                    return "ArtTrigger select show " + show;
+                case 4:
+                    switch ((char)trigger.SubKey)
+                    {
+                        case 'C': answer = Clock(); break;
+                        case 'H': answer = "MAC " + BitConverter.ToString(_MAC) + " firmware " + (_Firmware & 0xFF) + "." + (_Firmware >> 8) + " ports " + _Ports; break;
+                        case 'S': answer = new DriveInfo(_Folder.FullName).AvailableFreeSpace.ToString(); break;
+                        case 'V': answer = new DriveInfo(_Folder.FullName).Name; break;
+                        case 'N': _ClockOffset = TimeSpan.Zero; return "ArtTrigger NTP update: clock " + Clock();
+                        case 'D': _DiagnosticsTo = data == "1" ? from : null; return "ArtTrigger diagnostics " + (data == "1" ? "enabled" : "disabled");
+                    }
+                    break;
+                case 5:
+                    if (data == "DELETE")
+                    {
+                        File.Delete(ShowFile(show));
+                        _Descriptions.Remove(show); _FollowOns.Remove(show);
+                        answer = "DELETE OK";
+                    }
+                    else
+                    {
+                        answer = File.Exists(ShowFile(show)) ? "SIZE" + new FileInfo(ShowFile(show)).Length : "ERROR no capture";
+                    }
+                    break;
+                case 6:
+                    if (data == "")
+                    {
+                        string followOn;
+                        answer = show == 0 ? _Script : (_FollowOns.TryGetValue(show, out followOn) ? followOn : "none");
+                    }
+                    else if (show == 0) _Script = data == "DELETE" ? "" : data;
+                    else if (data == "DELETE") _FollowOns.Remove(show);
+                    else _FollowOns[show] = data;
+                    break;
+                case 7:
+                    if (data == "")
+                    {
+                        string description;
+                        answer = _Descriptions.TryGetValue(show, out description) ? description : "";
+                    }
+                    else _Descriptions[show] = data;
+                    break;
+            }
+            if (answer != null)
+            {
+                Send(client, from, new ArtNetTrigger(106, 107, trigger.Key, trigger.SubKey, answer));
+                return "ArtTrigger key " + trigger.Key + " sub " + trigger.SubKey + ": answered " + answer;
+            }
+            return "ArtTrigger key " + trigger.Key + " sub " + trigger.SubKey + ": stored " + data;
+        }
+
+        ArtNetPacketPollReply PollReply(int port)
+        {
+            var reply = new ArtNetPacketPollReply();
+            reply.IP = _IP;
+            reply.Port = (ushort)port;
+            reply.FirmwareVersion = _Firmware;
+            reply.Oem = 0x6C09;
+            reply.EstaMan = "BB";
+            reply.ShortName = _ShortName;
+            reply.LongName = _LongName;
+            reply.NodeReport = _NodeReport;
+            reply.NumPorts = _Ports;
+            reply.PortTypes = Enumerable.Range(0, 4).Select(i => (byte)(i < _Ports ? 0xC0 : 0)).ToArray();
+            reply.GoodInput = new byte[4];
+            reply.GoodOutput = new byte[4];
+            reply.SwIn = Enumerable.Range(0, 4).Select(i => (byte)i).ToArray();
+            reply.SwOut = Enumerable.Range(0, 4).Select(i => (byte)i).ToArray();
+            reply.MAC = _MAC;
+            reply.BindIp = _IP.GetAddressBytes();
+            return reply;
+        }
+
+        /// <summary>
+        /// The loop-back cable: what the node outputs on its first port comes back in on its last
+        /// port and is sent, as a node does, to the controller that polled it.
+        /// </summary>
+        void SendLoopBack()
+        {
+            lock (_Lock)
+            {
+                ArtnetPortSettings output = _SettingsNew.PortSettings.FirstOrDefault(p => p.OperationMode == OperationMode.Receive);
+                ArtnetPortSettings input = _SettingsNew.PortSettings.Take(_Ports).LastOrDefault(p => p.OperationMode == OperationMode.Transmit);
+                byte[] values;
+                if (_Controller == null || output == null || input == null || !_Universes.TryGetValue(output.DMXUniverse, out values)) return;
+                var dmx = new ArtNetPacketDMX(0, input.DMXUniverse, values.ToList());
+                byte[] bytes = dmx.GetBytes().ToArray();
+                using (var client = new UdpClient()) client.Send(bytes, bytes.Length, _Controller);
+            }
+        }
+
+        static void Main(string[] args)
+        {
+            new Node(args).Run();
+        }
+    }
+}
