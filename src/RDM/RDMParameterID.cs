@@ -341,12 +341,11 @@ namespace RDM
             // The parameter ID is two bytes, high byte first; C# evaluates operands left to right,
             // so the first byte read is the high one.
             RDMParameterIDEnum ParameterID = (RDMParameterIDEnum)((Bytes[n++] << 8) | Bytes[n++]);
-            Byte PDL = Bytes[n++];
+            _ParameterDataLength = Bytes[n++];
 
             List<Byte> nBytes = new List<Byte>();
-            // The data is everything between the header and the last 3 bytes. The PDL byte is not
-            // used to find the end, so the data's length depends on how long the buffer is.
-            for (int i = n; i < Bytes.Length - 3; i++)
+            // The data is the PDL bytes after the header; the checksum follows it.
+            for (int i = n; i < n + _ParameterDataLength && i < Bytes.Length; i++)
             {
                 nBytes.Add(Bytes[i]);
             }

@@ -34,10 +34,11 @@ namespace TFTP
 
         public void SendPacket(TFTPPacket Packet)
         {
-            byte[] Data = Packet.GetBytes();
-            _UDPClient.BeginSend(Data, Data.Length, _Destination, ConnectionTransmit_Callback, this);
+            // Recorded before sending, so an answer that comes back at once finds the packet it answers.
             _LastSentPacket = Packet;
             _LastSentPacketTime = DateTime.Now;
+            byte[] Data = Packet.GetBytes();
+            _UDPClient.BeginSend(Data, Data.Length, _Destination, ConnectionTransmit_Callback, this);
         }
 
         protected void ConnectionReceive_Callback(IAsyncResult Result)

@@ -9,7 +9,7 @@ namespace TFTP
 {
     class TFTPConnection_GET : TFTPConnection
     {
-        private StreamReader _FileReader;
+        private FileStream _FileReader;
 
         private Timer _TimeoutTimer;
         private int _TimeoutRetryCounter;
@@ -17,13 +17,26 @@ namespace TFTP
         public TFTPConnection_GET(DirectoryInfo WorkingDirectory, TFTPRequestPacket Request, IPEndPoint Destination)
             : base(Request, Destination)
         {
-            char[] Chars = new char[512];
-            _FileReader = new StreamReader(GetLocalPath(WorkingDirectory, Request.FileName), false);
-            int Count = _FileReader.ReadBlock(Chars, 0, 512);
-            SendPacket(new TFTPDataPacket(1, System.Text.Encoding.ASCII.GetBytes(Chars, 0, Count)));
+            _FileReader = File.OpenRead(GetLocalPath(WorkingDirectory, Request.FileName));
+            SendPacket(new TFTPDataPacket(1, ReadBlock()));
 
             _TimeoutTimer = new Timer(Timer_Callback, null, 1000, 1000);
             _TimeoutRetryCounter = 0;
+        }
+
+        /// <summary>
+        /// The next block of up to 512 bytes, sent as the file holds them.
+        /// </summary>
+        private byte[] ReadBlock()
+        {
+            byte[] Block = new byte[512];
+            int Count = 0, Read;
+            while (Count < 512 && (Read = _FileReader.Read(Block, Count, 512 - Count)) > 0)
+            {
+                Count += Read;
+            }
+            Array.Resize(ref Block, Count);
+            return Block;
         }
 
         private static string GetLocalPath(DirectoryInfo WorkingDirectory, string FileName)
@@ -71,12 +84,7 @@ namespace TFTP
                         _IsOpen = false;
                         return;
                     }
-                    char[] Chars = new char[512];
-                    int Position = _FileReader.ReadBlock(Chars,0,512);
-                    if (Position >= 0)
-                    {
-                        SendPacket(new TFTPDataPacket(Convert.ToUInt16(AckPacket.BlockNumber + 1), Encoding.ASCII.GetBytes(Chars, 0, Position)));
-                    }
+                    SendPacket(new TFTPDataPacket(Convert.ToUInt16(AckPacket.BlockNumber + 1), ReadBlock()));
                 }
             }
         }

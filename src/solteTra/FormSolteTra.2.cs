@@ -76,7 +76,7 @@ namespace solteTra
                 packet.PortSettings[i].MergeMode = Convert.ToByte(_UniverseConfiguration[i].MergeMode);     // Set merge mode
                 packet.PortSettings[i].OperationMode = _UniverseConfiguration[i].OperationMode;    // Set the operation mode
                 packet.PortSettings[i].DiscoveryPacketSpacing = _UniverseConfiguration[i].PacketSpacing;    // Set the minimum time between the ArtPollReply packets
-                packet.PortSettings[i].DiscoveryPeriod = Convert.ToByte(_UniverseConfiguration[i].DiscoveryPeriod);        // Set the time between unsolicited ArtPollReply packets (seconds) 0 = disable unsolicited ArtPollReply packets
+                packet.PortSettings[i].DiscoveryPeriod = Convert.ToUInt16(_UniverseConfiguration[i].DiscoveryPeriod);        // Set the time between unsolicited ArtPollReply packets (seconds) 0 = disable unsolicited ArtPollReply packets
                 packet.PortSettings[i].UpdateRate = Convert.ToByte(_UniverseConfiguration[i].UpdateRate);    // Set the universe update rate
                 packet.PortSettings[i].DMXUniverse = (ushort)_UniverseConfiguration[i].DMXUniverse;           // Set the Destination DMX universe
                 packet.ChannelOffset[i] = _UniverseConfiguration[i].ChannelOffset;

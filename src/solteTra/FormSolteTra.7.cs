@@ -507,7 +507,7 @@ namespace solteTra {
                     break;
 
                 case "settings_asyncupdaterate":
-                    if (UInt16.Parse(s[1]) <= _MAXMESSAGEHISTORY)
+                    if (UInt16.Parse(s[1]) <= 40)
                         customSilderUpdateRate.DisplayValue = UInt16.Parse(s[1]);
                     break;
 

@@ -366,7 +366,7 @@ namespace solteTra
 			// Start universes are written 1-based; start channels are written unchanged.
 			File.WriteLine(makeKeyValuePair(Prefix + "StartUniverse", (Port.StartUniverse + 1).ToString(), false));
 			File.WriteLine(makeKeyValuePair(Prefix + "StartChannel", (Port.StartChannel).ToString(), false));
-			File.WriteLine(makeKeyValuePair(Prefix + "PixelGroupSize", (Port.GroupSize).ToString(), false));
+			File.WriteLine(makeKeyValuePair(Prefix + "GroupSize", (Port.GroupSize).ToString(), false));
 			File.WriteLine(makeKeyValuePair(Prefix + "ZigZag", (Port.ZigZag).ToString(), false));
 			// Any nonzero Reverse byte is written as True.
 			if (Port.Reverse == 0)
@@ -376,7 +376,7 @@ namespace solteTra
 
 			File.WriteLine(makeKeyValuePair(Prefix + "AltStartUniverse", (Port.StartUniverseAlt + 1).ToString(), false));
 			File.WriteLine(makeKeyValuePair(Prefix + "AltStartChannel", (Port.StartChannelAlt).ToString(), false));
-			File.WriteLine(makeKeyValuePair(Prefix + "AltPixelGroupSize", (Port.GroupSizeAlt).ToString(), false));
+			File.WriteLine(makeKeyValuePair(Prefix + "AltGroupSize", (Port.GroupSizeAlt).ToString(), false));
 			File.WriteLine(makeKeyValuePair(Prefix + "AltZigZag", (Port.ZigZagAlt).ToString(), false));
 			if (Port.ReverseAlt == 0)
 				File.WriteLine(makeKeyValuePair(Prefix + "AltDirectionReverse", "False", false));
@@ -527,9 +527,9 @@ namespace solteTra
 							File.WriteLine(makeKeyValuePair("Time_DSTEndWeekDay", comboBoxDSTEndWeekDay.Text, false));
 							File.WriteLine(makeKeyValuePair("Time_DSTEndHour", maskedTextBoxDSTEndHour.Text, false));
 
-							File.WriteLine(makeKeyValuePair("Triggering_syvaLorTrigger", TrueFalseString(checkBoxPlaybackExternalTrigger.Checked), false));
+							File.WriteLine(makeKeyValuePair("Triggering_eDMXTrigger", TrueFalseString(checkBoxPlaybackExternalTrigger.Checked), false));
 							File.WriteLine(makeKeyValuePair("Triggering_UpDownGo", TrueFalseString(checkBoxTriggerUpDown.Checked), false));
-							File.WriteLine(makeKeyValuePair("Triggering_syvaLorControl", TrueFalseString(checkBoxSYVALORControlExternalTrigger.Checked), false));
+							File.WriteLine(makeKeyValuePair("Triggering_eDMXControl", TrueFalseString(checkBoxSYVALORControlExternalTrigger.Checked), false));
 							File.WriteLine(makeKeyValuePair("Triggering_SkipScript", TrueFalseString(checkBoxSkipScript.Checked), false));
 
 							File.WriteLine(makeKeyValuePair("Triggering_PlaybackTriggerUniverseEnable", TrueFalseString(checkBoxPlaybackTriggerUniverse.Checked), false));
