@@ -53,6 +53,7 @@ namespace NodeStandIn
                 }
             }
             _Settings = new ArtNetPacketSettings(_Ports);
+            _SettingsNew.Version = 0x0251;  // the layout version the program writes and reads
             for (int i = 0; i < 4; i++)
             {
                 // Port 1 outputs the DMX it receives; the last port reads it back through a loop-back cable.
