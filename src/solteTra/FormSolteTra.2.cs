@@ -569,6 +569,8 @@ namespace solteTra
             {
                 if(checkBoxMuteResponses.Checked == false)
                 {
+                    // Rebuilding the list is not a change of selection (Mono raises the event on Clear).
+                    listViewDevices.SelectedIndexChanged -= listViewDevices_SelectedIndexChanged;
                     listViewDevices.Items.Clear();
                     foreach (ArtNetDevice device in Devices)
                     {
@@ -583,6 +585,7 @@ namespace solteTra
                             Item.Selected = true;
                         }
                   }
+                    listViewDevices.SelectedIndexChanged += listViewDevices_SelectedIndexChanged;
                 }
             }
         }

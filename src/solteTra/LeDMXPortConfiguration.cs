@@ -770,6 +770,7 @@ namespace solteTra
             // 
             this.maskedTextBoxLengthPixels.Location = new System.Drawing.Point(117, 46);
             this.maskedTextBoxLengthPixels.Mask = "0000";
+            this.maskedTextBoxLengthPixels.PromptChar = ' ';
             this.maskedTextBoxLengthPixels.Name = "maskedTextBoxLengthPixels";
             this.maskedTextBoxLengthPixels.Size = new System.Drawing.Size(50, 20);
             this.maskedTextBoxLengthPixels.TabIndex = 1;
@@ -778,6 +779,7 @@ namespace solteTra
             // 
             this.maskedTextBoxGroupSize.Location = new System.Drawing.Point(116, 71);
             this.maskedTextBoxGroupSize.Mask = "000";
+            this.maskedTextBoxGroupSize.PromptChar = ' ';
             this.maskedTextBoxGroupSize.Name = "maskedTextBoxGroupSize";
             this.maskedTextBoxGroupSize.Size = new System.Drawing.Size(50, 20);
             this.maskedTextBoxGroupSize.TabIndex = 6;
@@ -817,6 +819,7 @@ namespace solteTra
             // 
             this.maskedTextBoxStartUniverse.Location = new System.Drawing.Point(116, 19);
             this.maskedTextBoxStartUniverse.Mask = "00000";
+            this.maskedTextBoxStartUniverse.PromptChar = ' ';
             this.maskedTextBoxStartUniverse.Name = "maskedTextBoxStartUniverse";
             this.maskedTextBoxStartUniverse.Size = new System.Drawing.Size(50, 20);
             this.maskedTextBoxStartUniverse.TabIndex = 4;
@@ -827,6 +830,7 @@ namespace solteTra
             // 
             this.maskedTextBoxStartChannel.Location = new System.Drawing.Point(116, 45);
             this.maskedTextBoxStartChannel.Mask = "000";
+            this.maskedTextBoxStartChannel.PromptChar = ' ';
             this.maskedTextBoxStartChannel.Name = "maskedTextBoxStartChannel";
             this.maskedTextBoxStartChannel.Size = new System.Drawing.Size(50, 20);
             this.maskedTextBoxStartChannel.TabIndex = 5;
@@ -845,6 +849,7 @@ namespace solteTra
             // 
             this.maskedTextBoxZigZag.Location = new System.Drawing.Point(116, 97);
             this.maskedTextBoxZigZag.Mask = "000";
+            this.maskedTextBoxZigZag.PromptChar = ' ';
             this.maskedTextBoxZigZag.Name = "maskedTextBoxZigZag";
             this.maskedTextBoxZigZag.Size = new System.Drawing.Size(50, 20);
             this.maskedTextBoxZigZag.TabIndex = 7;
@@ -853,6 +858,7 @@ namespace solteTra
             // 
             this.maskedTextBoxNullPixels.Location = new System.Drawing.Point(117, 72);
             this.maskedTextBoxNullPixels.Mask = "00";
+            this.maskedTextBoxNullPixels.PromptChar = ' ';
             this.maskedTextBoxNullPixels.Name = "maskedTextBoxNullPixels";
             this.maskedTextBoxNullPixels.Size = new System.Drawing.Size(50, 20);
             this.maskedTextBoxNullPixels.TabIndex = 2;
@@ -981,6 +987,7 @@ namespace solteTra
             // 
             this.maskedTextBoxZigZagAlt.Location = new System.Drawing.Point(116, 97);
             this.maskedTextBoxZigZagAlt.Mask = "000";
+            this.maskedTextBoxZigZagAlt.PromptChar = ' ';
             this.maskedTextBoxZigZagAlt.Name = "maskedTextBoxZigZagAlt";
             this.maskedTextBoxZigZagAlt.Size = new System.Drawing.Size(50, 20);
             this.maskedTextBoxZigZagAlt.TabIndex = 22;
@@ -989,6 +996,7 @@ namespace solteTra
             // 
             this.maskedTextBoxGroupSizeAlt.Location = new System.Drawing.Point(116, 71);
             this.maskedTextBoxGroupSizeAlt.Mask = "000";
+            this.maskedTextBoxGroupSizeAlt.PromptChar = ' ';
             this.maskedTextBoxGroupSizeAlt.Name = "maskedTextBoxGroupSizeAlt";
             this.maskedTextBoxGroupSizeAlt.Size = new System.Drawing.Size(50, 20);
             this.maskedTextBoxGroupSizeAlt.TabIndex = 21;
@@ -997,6 +1005,7 @@ namespace solteTra
             // 
             this.maskedTextBoxStartChannelAlt.Location = new System.Drawing.Point(116, 45);
             this.maskedTextBoxStartChannelAlt.Mask = "000";
+            this.maskedTextBoxStartChannelAlt.PromptChar = ' ';
             this.maskedTextBoxStartChannelAlt.Name = "maskedTextBoxStartChannelAlt";
             this.maskedTextBoxStartChannelAlt.Size = new System.Drawing.Size(50, 20);
             this.maskedTextBoxStartChannelAlt.TabIndex = 20;
@@ -1035,6 +1044,7 @@ namespace solteTra
             // 
             this.maskedTextBoxStartUniverseAlt.Location = new System.Drawing.Point(116, 19);
             this.maskedTextBoxStartUniverseAlt.Mask = "00000";
+            this.maskedTextBoxStartUniverseAlt.PromptChar = ' ';
             this.maskedTextBoxStartUniverseAlt.Name = "maskedTextBoxStartUniverseAlt";
             this.maskedTextBoxStartUniverseAlt.Size = new System.Drawing.Size(50, 20);
             this.maskedTextBoxStartUniverseAlt.TabIndex = 22;

@@ -117,6 +117,7 @@ namespace solteTra
             // 
             this.maskedTextBoxChannelOffset.Location = new System.Drawing.Point(188, 68);
             this.maskedTextBoxChannelOffset.Mask = "000";
+            this.maskedTextBoxChannelOffset.PromptChar = ' ';
             this.maskedTextBoxChannelOffset.Name = "maskedTextBoxChannelOffset";
             this.maskedTextBoxChannelOffset.Size = new System.Drawing.Size(41, 20);
             this.maskedTextBoxChannelOffset.TabIndex = 8;
@@ -270,6 +271,7 @@ namespace solteTra
             // 
             this.maskedTextBoxUniverse.Location = new System.Drawing.Point(49, 23);
             this.maskedTextBoxUniverse.Mask = "00000";
+            this.maskedTextBoxUniverse.PromptChar = ' ';
             this.maskedTextBoxUniverse.Name = "maskedTextBoxUniverse";
             this.maskedTextBoxUniverse.Size = new System.Drawing.Size(52, 20);
             this.maskedTextBoxUniverse.TabIndex = 1;

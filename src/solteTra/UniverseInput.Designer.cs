@@ -68,6 +68,7 @@ namespace solteTra
             // 
             this.maskedTextBoxUniverse.Location = new System.Drawing.Point(3, 2);
             this.maskedTextBoxUniverse.Mask = "00000";
+            this.maskedTextBoxUniverse.PromptChar = ' ';
             this.maskedTextBoxUniverse.Name = "maskedTextBoxUniverse";
             this.maskedTextBoxUniverse.Size = new System.Drawing.Size(52, 20);
             this.maskedTextBoxUniverse.TabIndex = 6;
