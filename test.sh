@@ -10,6 +10,7 @@ trap 'netns_down; display_down' EXIT
 netns_up
 display_up
 node_files=$(mktemp -d)
-ip netns exec sl_node mono stubs/NodeStandIn/bin/Debug/net48/NodeStandIn.exe --ip 2.0.0.10 --folder "$node_files" > "$node_files/node.log" &
+ip netns exec sl_node mono stubs/NodeStandIn/bin/Debug/net48/NodeStandIn.exe --ip 2.0.0.10 --mac 00:1a:19:26:00:0a --folder "$node_files" > "$node_files/node.log" &
+export NODE_FILES="$node_files"
 sleep 2
 ip netns exec sl_prog dotnet test --no-build tests/solteTra.Tests/solteTra.Tests.csproj "$@"

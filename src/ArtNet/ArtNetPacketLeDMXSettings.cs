@@ -358,10 +358,10 @@ namespace ArtNet
             _Command = Bytes[12];
             // Byte 13 is skipped on read and written as zero. The magic numbers are big-endian, so
             // 0x12345678 occupies bytes 14 to 17 as 12 34 56 78.
-            _MagicNumber1 = Convert.ToUInt32((Bytes[14] << 24) + (Bytes[15] << 16) + (Bytes[16] << 8) + Bytes[17]);
-            _MagicNumber2 = Convert.ToUInt32((Bytes[18] << 24) + (Bytes[19] << 16) + (Bytes[20] << 8) + Bytes[21]);
-            _MagicNumber3 = Convert.ToUInt32((Bytes[22] << 24) + (Bytes[23] << 16) + (Bytes[24] << 8) + Bytes[25]);
-            _MagicNumber4 = Convert.ToUInt32((Bytes[26] << 24) + (Bytes[27] << 16) + (Bytes[28] << 8) + Bytes[29]);
+            _MagicNumber1 = (UInt32)((Bytes[14] << 24) + (Bytes[15] << 16) + (Bytes[16] << 8) + Bytes[17]);
+            _MagicNumber2 = (UInt32)((Bytes[18] << 24) + (Bytes[19] << 16) + (Bytes[20] << 8) + Bytes[21]);
+            _MagicNumber3 = (UInt32)((Bytes[22] << 24) + (Bytes[23] << 16) + (Bytes[24] << 8) + Bytes[25]);
+            _MagicNumber4 = (UInt32)((Bytes[26] << 24) + (Bytes[27] << 16) + (Bytes[28] << 8) + Bytes[29]);
             for (int i = 0; i < 6; i++)
             {
                 _MAC[i] = Bytes[i + 30];

@@ -115,11 +115,11 @@ namespace ArtNet
             Byte 22-25 - magic number 3
             Byte 26-29 - magic number 4
             */
-            _MagicNumber1 = Convert.ToUInt32((Bytes[14] << 24) + (Bytes[15] << 16) + (Bytes[16] << 8) + Bytes[17]);
+            _MagicNumber1 = (UInt32)((Bytes[14] << 24) + (Bytes[15] << 16) + (Bytes[16] << 8) + Bytes[17]);
             // Each magic number is big-endian. Bytes 12 34 56 78 give 0x12345678.
-            _MagicNumber2 = Convert.ToUInt32((Bytes[18] << 24) + (Bytes[19] << 16) + (Bytes[20] << 8) + Bytes[21]);
-            _MagicNumber3 = Convert.ToUInt32((Bytes[22] << 24) + (Bytes[23] << 16) + (Bytes[24] << 8) + Bytes[25]);
-            _MagicNumber4 = Convert.ToUInt32((Bytes[26] << 24) + (Bytes[27] << 16) + (Bytes[28] << 8) + Bytes[29]);
+            _MagicNumber2 = (UInt32)((Bytes[18] << 24) + (Bytes[19] << 16) + (Bytes[20] << 8) + Bytes[21]);
+            _MagicNumber3 = (UInt32)((Bytes[22] << 24) + (Bytes[23] << 16) + (Bytes[24] << 8) + Bytes[25]);
+            _MagicNumber4 = (UInt32)((Bytes[26] << 24) + (Bytes[27] << 16) + (Bytes[28] << 8) + Bytes[29]);
 
             // Fixed offsets: MAC at 30-35, IP at 36-39, mask at 40-43, gateway at 44-47, mode at
             // 48, threshold at 49.

@@ -159,10 +159,10 @@ namespace ArtNet
             _ProtocolVersion = Convert.ToUInt16((Bytes[10] << 8) + Bytes[11]);
             _Command = Bytes[12];
             // Byte 13 is skipped here. GetBytes writes it as 0x00.
-            _MagicNumber1 = Convert.ToUInt32((Bytes[14] << 24) + (Bytes[15] << 16) + (Bytes[16] << 8) + Bytes[17]);
-            _MagicNumber2 = Convert.ToUInt32((Bytes[18] << 24) + (Bytes[19] << 16) + (Bytes[20] << 8) + Bytes[21]);
-            _MagicNumber3 = Convert.ToUInt32((Bytes[22] << 24) + (Bytes[23] << 16) + (Bytes[24] << 8) + Bytes[25]);
-            _MagicNumber4 = Convert.ToUInt32((Bytes[26] << 24) + (Bytes[27] << 16) + (Bytes[28] << 8) + Bytes[29]);
+            _MagicNumber1 = (UInt32)((Bytes[14] << 24) + (Bytes[15] << 16) + (Bytes[16] << 8) + Bytes[17]);
+            _MagicNumber2 = (UInt32)((Bytes[18] << 24) + (Bytes[19] << 16) + (Bytes[20] << 8) + Bytes[21]);
+            _MagicNumber3 = (UInt32)((Bytes[22] << 24) + (Bytes[23] << 16) + (Bytes[24] << 8) + Bytes[25]);
+            _MagicNumber4 = (UInt32)((Bytes[26] << 24) + (Bytes[27] << 16) + (Bytes[28] << 8) + Bytes[29]);
             for (int i = 0; i < 6; i++)
             {
                 _MAC[i] = Bytes[i + 30];

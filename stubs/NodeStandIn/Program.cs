@@ -56,12 +56,13 @@ namespace NodeStandIn
             _SettingsNew.Version = 0x0251;  // the layout version the program writes and reads
             for (int i = 0; i < 4; i++)
             {
-                // Port 1 outputs the DMX it receives; the last port reads it back through a loop-back cable.
+                // Ports output the DMX they receive (Transmit, DMX-OUT); the last port reads it back
+                // in through a loop-back cable (Receive, DMX-IN Art-Net).
                 foreach (var port in new[] { i < _Ports ? _Settings.PortSettings[i] : null, _SettingsNew.PortSettings[i] })
                 {
                     if (port == null) continue;
                     port.DMXUniverse = (ushort)i;
-                    port.OperationMode = (i == _Ports - 1 && _Ports > 1) ? OperationMode.Transmit : OperationMode.Receive;
+                    port.OperationMode = (i == _Ports - 1 && _Ports > 1) ? OperationMode.Receive : OperationMode.Transmit;
                     port.UpdateRate = 40;
                 }
             }
@@ -197,6 +198,7 @@ namespace NodeStandIn
                     Send(client, from, _LeDMXSettings, ArtNetPacketOpcode.LeDMXSettingsReply);
                     return "LeDMXSettings request: replied";
                 }
+                if (settings.Command == SettingsCommand.EnterBootloader) return EnterBootloader();
                 _LeDMXSettings = settings;
                 if (!settings.IP.Equals(IPAddress.Any)) { _IP = settings.IP; _Mask = settings.SubnetMask; _Gateway = settings.Gateway; }
                 WriteConfiguration("pixels", "sync " + settings.SyncMode + ", mapping " + settings.MappingMode + ", rate " + settings.OutputRate + ", group sizes " + string.Join(",", settings.GroupSize));
@@ -369,8 +371,8 @@ namespace NodeStandIn
         {
             lock (_Lock)
             {
-                ArtnetPortSettings output = _SettingsNew.PortSettings.FirstOrDefault(p => p.OperationMode == OperationMode.Receive);
-                ArtnetPortSettings input = _SettingsNew.PortSettings.Take(_Ports).LastOrDefault(p => p.OperationMode == OperationMode.Transmit);
+                ArtnetPortSettings output = _SettingsNew.PortSettings.FirstOrDefault(p => p.OperationMode == OperationMode.Transmit);
+                ArtnetPortSettings input = _SettingsNew.PortSettings.Take(_Ports).LastOrDefault(p => p.OperationMode == OperationMode.Receive);
                 byte[] values;
                 if (_Controller == null || output == null || input == null || !_Universes.TryGetValue(output.DMXUniverse, out values)) return;
                 var dmx = new ArtNetPacketDMX(0, input.DMXUniverse, values.ToList());

@@ -49,11 +49,12 @@ namespace solteTra.Tests
             Assert.Equal(0x40, diag.Priority);
             Assert.Equal(new byte[] { 65, 66 }, diag.Data);
 
-            var settings = new ArtNetPacketSettings(4) { Command = SettingsCommand.UpdateUniverse, IP = IPAddress.Parse("2.0.0.20") };
+            var settings = new ArtNetPacketSettings(4) { Command = SettingsCommand.UpdateUniverse, IP = IPAddress.Parse("2.0.0.20"), MagicNumber2 = ArtNetPacketSettings.MagicNumbers[1] };
             settings.PortSettings[2].DiscoveryPeriod = 300;
             var parsedSettings = RoundTrip<ArtNetPacketSettings>(settings);
             Assert.Equal(SettingsCommand.UpdateUniverse, parsedSettings.Command);
             Assert.Equal(settings.IP, parsedSettings.IP);
+            Assert.Equal(0x87654321, parsedSettings.MagicNumber2);
             Assert.Equal(300, parsedSettings.PortSettings[2].DiscoveryPeriod);
 
             var settingsNew = new ArtNetPacketSettingsNew { Command = SettingsCommand.DoNothing, Version = 0x0251, PlaybackGroup = 7 };
