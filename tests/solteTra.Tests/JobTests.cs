@@ -84,7 +84,7 @@ namespace solteTra.Tests
             {
                 Thread.Sleep(100);
             }
-            Assert.True(condition(), "open dialogs: " + Ui(() => string.Join(", ", Application.OpenForms.Cast<Form>().Where(f => f.Modal).Select(f => f.Text)));
+            Assert.True(condition(), "open dialogs: " + Ui(() => string.Join(", ", Application.OpenForms.Cast<Form>().Where(f => f.Modal).Select(f => f.Text))));
         }
 
         /// <summary>
