@@ -25,9 +25,9 @@ namespace NodeStandIn
         DirectoryInfo _Folder = new DirectoryInfo(".");
         string _ShortName = "Node", _LongName = "Art-Net node stand-in", _NodeReport = "#0001 [0000] Power On";
 
-        ArtNetPacketSettings _Settings;
-        ArtNetPacketSettingsNew _SettingsNew = new ArtNetPacketSettingsNew();
-        ArtNetPacketLeDMXSettings _LeDMXSettings = new ArtNetPacketLeDMXSettings();
+        // The stored settings, one packet of each settings class, returned on request.
+        readonly Dictionary<Type, ArtNetPacket> _Stored = new Dictionary<Type, ArtNetPacket>();
+        ArtNetPacketSettingsNew SettingsNew { get { return (ArtNetPacketSettingsNew)_Stored[typeof(ArtNetPacketSettingsNew)]; } }
         readonly Dictionary<ushort, byte[]> _Universes = new Dictionary<ushort, byte[]>();
         readonly Dictionary<int, string> _Descriptions = new Dictionary<int, string>(), _FollowOns = new Dictionary<int, string>();
         string _Script = "";
@@ -52,13 +52,16 @@ namespace NodeStandIn
                     default: throw new ArgumentException("unknown option " + args[i]);
                 }
             }
-            _Settings = new ArtNetPacketSettings(_Ports);
-            _SettingsNew.Version = 0x0251;  // the layout version the program writes and reads
+            var settings = new ArtNetPacketSettings(_Ports);
+            var settingsNew = new ArtNetPacketSettingsNew { Version = 0x0251 };  // the layout version the program writes and reads
+            _Stored[typeof(ArtNetPacketSettings)] = settings;
+            _Stored[typeof(ArtNetPacketSettingsNew)] = settingsNew;
+            _Stored[typeof(ArtNetPacketLeDMXSettings)] = new ArtNetPacketLeDMXSettings { OutputRate = 40, MasterLevel = 255, AlternateMappingMasterLevel = 255 };
             for (int i = 0; i < 4; i++)
             {
                 // Ports output the DMX they receive (Transmit, DMX-OUT); the last port reads it back
                 // in through a loop-back cable (Receive, DMX-IN Art-Net).
-                foreach (var port in new[] { i < _Ports ? _Settings.PortSettings[i] : null, _SettingsNew.PortSettings[i] })
+                foreach (var port in new[] { i < _Ports ? settings.PortSettings[i] : null, settingsNew.PortSettings[i] })
                 {
                     if (port == null) continue;
                     port.DMXUniverse = (ushort)i;
@@ -145,7 +148,7 @@ namespace NodeStandIn
                 {
                     if ((bytes[13] & (1 << i)) != 0)
                     {
-                        ushort universe = _SettingsNew.PortSettings[i].DMXUniverse;
+                        ushort universe = SettingsNew.PortSettings[i].DMXUniverse;
                         byte[] values;
                         File.WriteAllBytes(Path.Combine(_Folder.FullName, "snapshot" + (i + 1) + ".dmx"), _Universes.TryGetValue(universe, out values) ? values : new byte[512]);
                         taken.Add((i + 1).ToString());
@@ -161,48 +164,33 @@ namespace NodeStandIn
                 return "ArtTimeSync: clock set to " + Clock();
             }
             ArtNetPacket packet = ArtNetPacket.FromBytes(bytes, from.Address);
-            if (packet is ArtNetPacketSettings)
+            if (packet is ArtNetPacketSettings || packet is ArtNetPacketSettingsNew || packet is ArtNetPacketLeDMXSettings)
             {
-                var settings = (ArtNetPacketSettings)packet;
+                dynamic settings = packet;
+                string name = packet.GetType().Name.Substring("ArtNetPacket".Length);
+                if (packet is ArtNetPacketSettingsNew && !((byte[])settings.MAC).SequenceEqual(_MAC) && ((byte[])settings.MAC).Any(b => b != 0)) return null;
                 if (settings.Command == SettingsCommand.RequestSettings)
                 {
-                    _Settings.MAC = _MAC; _Settings.IP = _IP; _Settings.SubnetMask = _Mask; _Settings.Gateway = _Gateway;
-                    Send(client, from, _Settings, ArtNetPacketOpcode.SettingsReply);
-                    return "Settings request: replied";
+                    dynamic stored = _Stored[packet.GetType()];
+                    stored.MAC = _MAC; stored.IP = _IP; stored.SubnetMask = _Mask; stored.Gateway = _Gateway;
+                    Send(client, from, stored, packet.GetType() == typeof(ArtNetPacketSettings) ? ArtNetPacketOpcode.SettingsReply : (packet is ArtNetPacketSettingsNew ? ArtNetPacketOpcode.SettingsNewReply : ArtNetPacketOpcode.LeDMXSettingsReply));
+                    return name + " request: replied";
                 }
                 if (settings.Command == SettingsCommand.EnterBootloader) return EnterBootloader();
-                _Settings = settings;
-                return "Settings " + settings.Command + ": " + Store(settings.IP, settings.SubnetMask, settings.Gateway, settings.PortSettings);
-            }
-            if (packet is ArtNetPacketSettingsNew)
-            {
-                var settings = (ArtNetPacketSettingsNew)packet;
-                if (!settings.MAC.SequenceEqual(_MAC) && settings.MAC.Any(b => b != 0)) return null;
-                if (settings.Command == SettingsCommand.RequestSettings)
+                _Stored[packet.GetType()] = packet;
+                if (!settings.IP.Equals(IPAddress.Any))
                 {
-                    _SettingsNew.MAC = _MAC; _SettingsNew.IP = _IP; _SettingsNew.SubnetMask = _Mask; _SettingsNew.Gateway = _Gateway;
-                    Send(client, from, _SettingsNew, ArtNetPacketOpcode.SettingsNewReply);
-                    return "SettingsNew request: replied";
+                    _IP = settings.IP; _Mask = settings.SubnetMask; _Gateway = settings.Gateway;
                 }
-                if (settings.Command == SettingsCommand.EnterBootloader) return EnterBootloader();
-                _SettingsNew = settings;
-                return "SettingsNew " + settings.Command + ": " + Store(settings.IP, settings.SubnetMask, settings.Gateway, settings.PortSettings)
-                    + ", TFTP client " + settings.Tftp_Client_IPaddr + ", NTP " + settings.NTP_Server_IP + ", playback group " + settings.PlaybackGroup;
-            }
-            if (packet is ArtNetPacketLeDMXSettings)
-            {
-                var settings = (ArtNetPacketLeDMXSettings)packet;
-                if (settings.Command == SettingsCommand.RequestSettings)
+                string text = name + " " + settings.Command + ": network " + _IP + "/" + _Mask + " gw " + _Gateway + ", " + (packet is ArtNetPacketLeDMXSettings
+                    ? "sync " + settings.SyncMode + " mapping " + settings.MappingMode + " rate " + settings.OutputRate + " group sizes " + string.Join(",", (byte[])settings.GroupSize)
+                    : "ports " + string.Join(" ", ((ArtnetPortSettings[])settings.PortSettings).Select(p => p.OperationMode + ":" + p.DMXUniverse + "@" + p.DiscoveryPeriod + "s")));
+                if (packet is ArtNetPacketSettingsNew)
                 {
-                    _LeDMXSettings.MAC = _MAC; _LeDMXSettings.IP = _IP; _LeDMXSettings.SubnetMask = _Mask; _LeDMXSettings.Gateway = _Gateway;
-                    Send(client, from, _LeDMXSettings, ArtNetPacketOpcode.LeDMXSettingsReply);
-                    return "LeDMXSettings request: replied";
+                    text += ", TFTP client " + settings.Tftp_Client_IPaddr + ", NTP " + settings.NTP_Server_IP + ", playback group " + settings.PlaybackGroup;
                 }
-                if (settings.Command == SettingsCommand.EnterBootloader) return EnterBootloader();
-                _LeDMXSettings = settings;
-                if (!settings.IP.Equals(IPAddress.Any)) { _IP = settings.IP; _Mask = settings.SubnetMask; _Gateway = settings.Gateway; }
-                WriteConfiguration("pixels", "sync " + settings.SyncMode + ", mapping " + settings.MappingMode + ", rate " + settings.OutputRate + ", group sizes " + string.Join(",", settings.GroupSize));
-                return "LeDMXSettings " + settings.Command + ": sync " + settings.SyncMode + " mapping " + settings.MappingMode + " rate " + settings.OutputRate + " pixels " + string.Join(",", settings.LengthPixels.Take(4));
+                File.AppendAllText(Path.Combine(_Folder.FullName, "conf.yml"), name + ": \"" + text + "\"\n");
+                return text;
             }
             if (packet is ArtNetPacketAddress)
             {
@@ -239,22 +227,6 @@ namespace NodeStandIn
                 return Trigger(client, from, (ArtNetTrigger)packet);
             }
             return null;
-        }
-
-        string Store(IPAddress ip, IPAddress mask, IPAddress gateway, ArtnetPortSettings[] ports)
-        {
-            if (!ip.Equals(IPAddress.Any))
-            {
-                _IP = ip; _Mask = mask; _Gateway = gateway;
-            }
-            string text = "network " + _IP + "/" + _Mask + " gw " + _Gateway + ", ports " + string.Join(" ", ports.Select(p => p.OperationMode + ":" + p.DMXUniverse + "@" + p.DiscoveryPeriod + "s"));
-            WriteConfiguration("settings", text);
-            return text;
-        }
-
-        void WriteConfiguration(string key, string value)
-        {
-            File.AppendAllText(Path.Combine(_Folder.FullName, "conf.yml"), key + ": \"" + value + "\"\n");
         }
 
         string EnterBootloader()
@@ -371,8 +343,8 @@ namespace NodeStandIn
         {
             lock (_Lock)
             {
-                ArtnetPortSettings output = _SettingsNew.PortSettings.FirstOrDefault(p => p.OperationMode == OperationMode.Transmit);
-                ArtnetPortSettings input = _SettingsNew.PortSettings.Take(_Ports).LastOrDefault(p => p.OperationMode == OperationMode.Receive);
+                ArtnetPortSettings output = SettingsNew.PortSettings.FirstOrDefault(p => p.OperationMode == OperationMode.Transmit);
+                ArtnetPortSettings input = SettingsNew.PortSettings.Take(_Ports).LastOrDefault(p => p.OperationMode == OperationMode.Receive);
                 byte[] values;
                 if (_Controller == null || output == null || input == null || !_Universes.TryGetValue(output.DMXUniverse, out values)) return;
                 var dmx = new ArtNetPacketDMX(0, input.DMXUniverse, values.ToList());

@@ -146,11 +146,8 @@ namespace solteTra.Tests
         {
             var devices = Control<ListView>("listViewDevices");
             WaitFor(() => Ui(() => devices.Items.Cast<ListViewItem>().Any(i => i.Text == Node.ToString())));
-            Ui(() =>
-            {
-                devices.SelectedItems.Clear();
-                devices.Items.Cast<ListViewItem>().First(i => i.Text == Node.ToString()).Selected = true;
-            });
+            // What a click on the node's line runs (listViewDevices_SelectedIndexChanged).
+            Ui(() => _Form.UpdateSelectedDevice((ArtNetDevice)devices.Items.Cast<ListViewItem>().First(i => i.Text == Node.ToString()).Tag));
             var ip = Control<IPConfigControl>("ipConfigControl1");
             WaitFor(() => Ui(() => Field<ArtNetDevice>(_Form, "_SelectedDevice") != null && Node.Equals(ip.IP) && Control<Button>("buttonUpdateIP").Enabled));
             Settle();
@@ -192,7 +189,10 @@ namespace solteTra.Tests
         {
             Assert.Equal("6454", Ui(() => Control<Label>("labelUDPPort").Text));
             Ui(() => Control<Button>("buttonPoll").PerformClick());
-            SelectNode();
+            var devices = Control<ListView>("listViewDevices");
+            WaitFor(() => Ui(() => devices.Items.Cast<ListViewItem>().Any(i => i.Text == Node.ToString())));
+            Ui(() => devices.Items.Cast<ListViewItem>().First(i => i.Text == Node.ToString()).Selected = true);
+            WaitFor(() => Ui(() => Node.Equals(Control<IPConfigControl>("ipConfigControl1").IP) && Control<Button>("buttonUpdateIP").Enabled));
             Assert.Equal("LeDMX4 PRO", Ui(() => Control<Label>("labelDevice").Text));
             Assert.Equal("00:1A:19:26:00:0A", Ui(() => Control<Label>("labelMAC").Text));
             var pages = Ui(() => Control<TabControl>("tabControlSettings").TabPages.Cast<TabPage>().Select(p => p.Name).ToList());
@@ -240,7 +240,7 @@ namespace solteTra.Tests
 
             Ui(() => Control<ComboBox>("comboBoxSyncMode").SelectedIndex = 3);
             Press("tabPageLeDMXSettings", () => Control<Button>("buttonUpdate"));
-            WaitForNode(": sync 3 mapping");
+            WaitForNode("sync 3 mapping");
 
             Ui(() => Control<MaskedTextBox>("maskedTextBoxPlaybackGroup").Text = "9");
             Press("tabPageRecorder", () => Control<Button>("buttonUpdateRP"));
