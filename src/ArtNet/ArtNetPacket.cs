@@ -9,7 +9,7 @@ namespace ArtNet
     /// </summary>
     public abstract class ArtNetPacket
     {
-        public static readonly Byte[] ArtNetID = { (Byte)'A', (Byte)'r', (Byte)'t', (Byte)'-', (Byte)'N', (Byte)'e', (Byte)'t', 0x00 };
+        private static readonly Byte[] ArtNetID = { (Byte)'A', (Byte)'r', (Byte)'t', (Byte)'-', (Byte)'N', (Byte)'e', (Byte)'t', 0x00 };
 
         protected Byte[] _ID;
         protected ArtNetPacketOpcode _OpCode;

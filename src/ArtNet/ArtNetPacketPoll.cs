@@ -13,10 +13,6 @@ namespace ArtNet
         private Byte _TalkToMe;
         private Byte _Priority;
 
-        public UInt16 ProtocolVersion { get { return _ProtocolVersion; } }
-        public Byte TalkToMe { get { return _TalkToMe; } set { _TalkToMe = value; } }
-        public Byte Priority { get { return _Priority; } set { _Priority = value; } }
-
         public ArtNetPacketPoll(Byte TalkToMe, Byte Priority) : base(ArtNetPacketOpcode.Poll)
         {
             _ProtocolVersion = 14;

@@ -10,7 +10,7 @@ namespace solteTra
     {
         private static readonly object _Lock = new object();
 
-        public static string FileName { get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "solteTra.log"); } }
+        private static readonly string FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "solteTra.log");
 
         public static void Write(string Message)
         {

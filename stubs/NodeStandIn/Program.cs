@@ -34,6 +34,9 @@ namespace NodeStandIn
         int _SelectedShow, _RecordingShow = -1;
         TimeSpan _ClockOffset = TimeSpan.Zero;
         IPEndPoint _Controller, _DiagnosticsTo;
+        const byte DiagnosticsPriority = 0x10;
+        byte _LowestPriority;
+        ushort _LogIndex;               // the lowest diagnostics priority the last ArtPoll asked for
         TFTPServer _TFTPServer;
         readonly object _Lock = new object();
 
@@ -127,9 +130,9 @@ namespace NodeStandIn
         void Say(UdpClient client, string line)
         {
             Console.WriteLine(line);
-            if (_DiagnosticsTo != null)
+            if (_DiagnosticsTo != null && DiagnosticsPriority >= _LowestPriority)
             {
-                Send(client, _DiagnosticsTo, new ArtNetPacketDiagData(Encoding.ASCII.GetBytes(line).ToList()) { Priority = 0x10 });
+                Send(client, _DiagnosticsTo, new ArtNetPacketDiagData(Encoding.ASCII.GetBytes(line).ToList()) { Priority = DiagnosticsPriority, LogIndex = _LogIndex++ });
             }
         }
 
@@ -138,6 +141,7 @@ namespace NodeStandIn
             if (ArtNetPacket.IsArtNetPacket(bytes, ArtNetPacketOpcode.Poll, 14))
             {
                 _Controller = from;
+                _LowestPriority = bytes[13];
                 Send(client, from, PollReply(from.Port));
                 return "ArtPoll from " + from + ": replied " + _IP + " " + _ShortName;
             }
