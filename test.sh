@@ -13,4 +13,5 @@ node_files=$(mktemp -d)
 ip netns exec sl_node mono stubs/NodeStandIn/bin/Debug/net48/NodeStandIn.exe --ip 2.0.0.10 --mac 00:1a:19:26:00:0a --folder "$node_files" > "$node_files/node.log" &
 export NODE_FILES="$node_files"
 sleep 2
-ip netns exec sl_prog dotnet test --no-build tests/solteTra.Tests/solteTra.Tests.csproj "$@"
+# The tests start from the default user settings.
+XDG_DATA_HOME="$node_files/settings" ip netns exec sl_prog dotnet test --no-build tests/solteTra.Tests/solteTra.Tests.csproj "$@"

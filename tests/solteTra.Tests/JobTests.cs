@@ -309,6 +309,28 @@ namespace solteTra.Tests
         }
 
         [Fact]
+        public void AlternatePortAndUnicastPollFindTheNode()
+        {
+            var devices = Control<ListView>("listViewDevices");
+            var alternate = Control<ToolStripMenuItem>("alternateUDPPortToolStripMenuItem");
+            Ui(() => alternate.PerformClick());
+            Assert.Equal("16454", Ui(() => Control<Label>("labelUDPPort").Text));
+            WaitForNode("ArtPoll from 2.0.0.1:16454");
+            Ui(() => alternate.PerformClick());
+            Assert.Equal("6454", Ui(() => Control<Label>("labelUDPPort").Text));
+
+            Ui(() =>
+            {
+                Control<ToolStripMenuItem>("unicastPollToolStripMenuItem").PerformClick();
+                Control<TextBox>("textBoxUnicastPollIP").Text = Node.ToString();
+                Control<Button>("buttonPoll").PerformClick();
+            });
+            WaitFor(() => Ui(() => devices.Items.Cast<ListViewItem>().Any(i => i.Text == Node.ToString())));
+            Ui(() => Control<ToolStripMenuItem>("autoDevicePollToolStripMenuItem").PerformClick());
+            Assert.False(Ui(() => Control<ToolStripMenuItem>("unicastPollToolStripMenuItem").Checked));
+        }
+
+        [Fact]
         public void FirmwareUploadsThroughTheTFTPUpdateWindow()
         {
             SelectNode();
