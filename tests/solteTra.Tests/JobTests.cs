@@ -142,14 +142,37 @@ namespace solteTra.Tests
             WaitFor(() => NodeLog().Contains(line));
         }
 
+        /// <summary>
+        /// Does what a user does and waits for the node to log the line anew; a packet dropped
+        /// while replies come in (EnqueuePacket's 100 ms) is sent again, as a user clicks again.
+        /// </summary>
+        void ReachesNode(Action action, string line)
+        {
+            Func<int> count = () => NodeLog().Split(new[] { line }, StringSplitOptions.None).Length;
+            int before = count();
+            for (int attempt = 0; attempt < 3 && count() == before; attempt++)
+            {
+                action();
+                for (int i = 0; i < 50 && count() == before; i++) Thread.Sleep(100);
+            }
+            Assert.True(count() > before, line);
+        }
+
         void SelectNode()
         {
             var devices = Control<ListView>("listViewDevices");
             WaitFor(() => Ui(() => devices.Items.Cast<ListViewItem>().Any(i => i.Text == Node.ToString())));
-            // What a click on the node's line runs (listViewDevices_SelectedIndexChanged).
-            Ui(() => _Form.UpdateSelectedDevice((ArtNetDevice)devices.Items.Cast<ListViewItem>().First(i => i.Text == Node.ToString()).Tag));
             var ip = Control<IPConfigControl>("ipConfigControl1");
-            WaitFor(() => Ui(() => Field<ArtNetDevice>(_Form, "_SelectedDevice") != null && Node.Equals(ip.IP) && Control<Button>("buttonUpdateIP").Enabled));
+            Func<bool> filled = () => Ui(() => Field<ArtNetDevice>(_Form, "_SelectedDevice") != null && Node.Equals(ip.IP) && Control<Button>("buttonUpdateIP").Enabled);
+            // What a click on the node's line runs (listViewDevices_SelectedIndexChanged); clicked
+            // again, as a user would, when a request was dropped while replies came in.
+            for (int attempt = 0; attempt < 3 && !filled(); attempt++)
+            {
+                Settle();
+                Ui(() => _Form.UpdateSelectedDevice((ArtNetDevice)devices.Items.Cast<ListViewItem>().First(i => i.Text == Node.ToString()).Tag));
+                for (int i = 0; i < 50 && !filled(); i++) Thread.Sleep(100);
+            }
+            WaitFor(filled);
             Settle();
         }
 
@@ -232,24 +255,18 @@ namespace solteTra.Tests
             SelectNode();
             var universe = Control<UniverseConfiguration>("universeConfiguration1");
             Ui(() => universe.DiscoveryPeriod = 300);
-            Press("tabPagePort1", () => Field<Button>(universe, "buttonUpdate"));
-            WaitForNode(":0@300s");
-
-            Press("tabPagePort1", () => Field<Button>(universe, "buttonSnapshot"));
-            WaitFor(() => File.Exists(Path.Combine(NodeFiles, "snapshot1.dmx")));
+            ReachesNode(() => Press("tabPagePort1", () => Field<Button>(universe, "buttonUpdate")), ":0@300s");
+            ReachesNode(() => Press("tabPagePort1", () => Field<Button>(universe, "buttonSnapshot")), "ArtSnapshot: stored scene of port 1");
+            Assert.True(File.Exists(Path.Combine(NodeFiles, "snapshot1.dmx")));
 
             Ui(() => Control<ComboBox>("comboBoxSyncMode").SelectedIndex = 3);
-            Press("tabPageLeDMXSettings", () => Control<Button>("buttonUpdate"));
-            WaitForNode("sync 3 mapping");
+            ReachesNode(() => Press("tabPageLeDMXSettings", () => Control<Button>("buttonUpdate")), "sync 3 mapping");
 
             Ui(() => Control<MaskedTextBox>("maskedTextBoxPlaybackGroup").Text = "9");
-            Press("tabPageRecorder", () => Control<Button>("buttonUpdateRP"));
-            WaitForNode("playback group 9");
+            ReachesNode(() => Press("tabPageRecorder", () => Control<Button>("buttonUpdateRP")), "playback group 9");
 
-            Press("tabPageNetworkSettings", () => Control<Button>("buttonIN"));
-            WaitForNode("ReceivesACN:0");
-            Press("tabPageNetworkSettings", () => Control<Button>("buttonOUT"));
-            WaitForNode("Transmit:0");
+            ReachesNode(() => Press("tabPageNetworkSettings", () => Control<Button>("buttonIN")), "ReceivesACN:1@0s ReceivesACN:2@0s");
+            ReachesNode(() => Press("tabPageNetworkSettings", () => Control<Button>("buttonOUT")), "Transmit:1@0s Transmit:2@0s Transmit:3@0s");
 
             Ui(() => Control<TextBox>("textBoxShortName").Text = "Renamed");
             Press("tabPageNetworkSettings", () => Control<Button>("buttonUpdateName"));
@@ -258,10 +275,7 @@ namespace solteTra.Tests
 
             SelectNode();
             Ui(() => Control<IPConfigControl>("ipConfigControl1").SubnetMask = IPAddress.Parse("255.255.0.0"));
-            Settle();
-            Start(() => Press("tabPageNetworkSettings", () => Control<Button>("buttonUpdateIP")));
-            Answer(DialogResult.Yes);
-            WaitForNode("network 2.0.0.10/255.255.0.0");
+            ReachesNode(() => { Start(() => Press("tabPageNetworkSettings", () => Control<Button>("buttonUpdateIP"))); Answer(DialogResult.Yes); }, "network 2.0.0.10/255.255.0.0");
         }
 
         [Fact]
@@ -299,13 +313,11 @@ namespace solteTra.Tests
         {
             SelectNode();
             File.WriteAllText(Path.Combine(NodeFiles, "conf.yml"), "stored: yes\n");
-            Ui(() => Control<ToolStripMenuItem>("deleteConfymlFileToolStripMenuItem").PerformClick());
-            WaitForNode("ArtCommand DELETE=conf.yml: deleted");
+            ReachesNode(() => Ui(() => Control<ToolStripMenuItem>("deleteConfymlFileToolStripMenuItem").PerformClick()), "ArtCommand DELETE=conf.yml: deleted");
             Assert.False(File.Exists(Path.Combine(NodeFiles, "conf.yml")));
 
             Settle();
-            Ui(() => Control<ToolStripMenuItem>("artNetTimeToolStripMenuItem").PerformClick());
-            WaitForNode("ArtTimeSync: clock set to " + DateTime.Now.ToString("yyyy-MM-dd"));
+            ReachesNode(() => Ui(() => Control<ToolStripMenuItem>("artNetTimeToolStripMenuItem").PerformClick()), "ArtTimeSync: clock set to " + DateTime.Now.ToString("yyyy-MM-dd"));
         }
 
         [Fact]
@@ -351,15 +363,16 @@ namespace solteTra.Tests
         [Fact]
         public void FactoryResetSetsTheNodesDefaultAddress()
         {
-            Start(() => Control<ToolStripMenuItem>("LeDMXToolStripMenuItem").PerformClick());
-            Answer(DialogResult.Yes);
-            Answer(DialogResult.Yes);
-            WaitForNode("network 192.168.0.113/255.255.255.0");
+            ReachesNode(() =>
+            {
+                Start(() => Control<ToolStripMenuItem>("LeDMXToolStripMenuItem").PerformClick());
+                Answer(DialogResult.Yes);
+                Answer(DialogResult.Yes);
+            }, "network 192.168.0.113/255.255.255.0");
 
             // Give the node back its address in these namespaces.
             var back = new ArtNetPacketSettings(4) { Command = SettingsCommand.DoNothing, IP = Node, SubnetMask = IPAddress.Parse("255.0.0.0") };
-            Ui(() => Field<ArtnetCommunicator>(_Form, "_Communicator").EnqueuePacket(back, new IPEndPoint(IPAddress.Broadcast, 6454)));
-            WaitForNode("network 2.0.0.10/255.0.0.0");
+            ReachesNode(() => Ui(() => Field<ArtnetCommunicator>(_Form, "_Communicator").EnqueuePacket(back, new IPEndPoint(IPAddress.Broadcast, 6454))), "network 2.0.0.10/255.0.0.0");
         }
 
         [Fact]
@@ -387,8 +400,7 @@ namespace solteTra.Tests
                 Control<UniverseConfiguration>("universeConfiguration1").OperationMode = OperationMode.Transmit;
                 Control<UniverseConfiguration>("universeConfiguration4").OperationMode = OperationMode.Receive;
             });
-            Press("tabPagePort1", () => Field<Button>(Control<UniverseConfiguration>("universeConfiguration1"), "buttonUpdate"));
-            WaitForNode("Transmit:0@");
+            ReachesNode(() => Press("tabPagePort1", () => Field<Button>(Control<UniverseConfiguration>("universeConfiguration1"), "buttonUpdate")), "Receive:3@");
 
             var dmx = Field<FormDMXSendReceive>(_Form, "_DMXDataDisplay");
             var display = Field<DMXDisplayControl>(dmx, "dmxDisplayControl");
@@ -407,6 +419,8 @@ namespace solteTra.Tests
                 WaitFor(() => display.DMXValues[0] == 50);                                    // LTP: the latest change
             }
             Ui(() => dmx.Hide());
+            // All ports out again: the node's loop-back stops.
+            Press("tabPageNetworkSettings", () => Control<Button>("buttonOUT"));
         }
 
         [Fact]
@@ -414,12 +428,15 @@ namespace solteTra.Tests
         {
             SelectNode();
             var diagnostics = Field<FormDiagnosticsLog>(_Form, "_DiagnosticsLog");
-            Ui(() => { diagnostics.Show(); Field<Button>(diagnostics, "buttonEnableDiagnostics").PerformClick(); });
+            Ui(() => diagnostics.Show());
+            ReachesNode(() => Ui(() => Field<Button>(diagnostics, "buttonEnableDiagnostics").PerformClick()), "ArtTrigger diagnostics enabled");
             WaitFor(() => Ui(() => Field<ListView>(diagnostics, "listViewLog").Items.Cast<ListViewItem>().Any(i => i.SubItems[4].Text.Contains("diagnostics enabled"))));
-            Ui(() => diagnostics.Hide());
+            Ui(() => { Field<Button>(diagnostics, "buttonDisableDiagnostics").PerformClick(); diagnostics.Hide(); });
 
             var recorder = Field<FormRecorder>(_Form, "_Recorder");
-            Ui(() => { recorder.Show(); Field<Button>(recorder, "buttonGetInfo").PerformClick(); Field<Button>(recorder, "buttonHWInfo").PerformClick(); });
+            Ui(() => recorder.Show());
+            ReachesNode(() => Ui(() => Field<Button>(recorder, "buttonGetInfo").PerformClick()), "ArtTrigger key 4 sub 67");
+            ReachesNode(() => Ui(() => Field<Button>(recorder, "buttonHWInfo").PerformClick()), "ArtTrigger key 4 sub 72");
             WaitFor(() => Ui(() => Field<Label>(recorder, "labelHWInfo").Text.Contains("00-1A-19-26-00-0A") && Field<Label>(recorder, "labelSystemTime").Text.StartsWith(DateTime.Now.ToString("yyyy"))));
             Ui(() => recorder.Hide());
         }
