@@ -27,6 +27,12 @@ namespace NodeStandIn
 
         // The stored settings, one packet of each settings class, returned on request.
         readonly Dictionary<Type, ArtNetPacket> _Stored = new Dictionary<Type, ArtNetPacket>();
+        static readonly Dictionary<Type, ArtNetPacketOpcode> Replies = new Dictionary<Type, ArtNetPacketOpcode>
+        {
+            { typeof(ArtNetPacketSettings), ArtNetPacketOpcode.SettingsReply },
+            { typeof(ArtNetPacketSettingsNew), ArtNetPacketOpcode.SettingsNewReply },
+            { typeof(ArtNetPacketLeDMXSettings), ArtNetPacketOpcode.LeDMXSettingsReply },
+        };
         ArtNetPacketSettingsNew SettingsNew { get { return (ArtNetPacketSettingsNew)_Stored[typeof(ArtNetPacketSettingsNew)]; } }
         readonly Dictionary<ushort, byte[]> _Universes = new Dictionary<ushort, byte[]>();
         readonly Dictionary<int, string> _Descriptions = new Dictionary<int, string>(), _FollowOns = new Dictionary<int, string>();
@@ -168,7 +174,7 @@ namespace NodeStandIn
                 return "ArtTimeSync: clock set to " + Clock();
             }
             ArtNetPacket packet = ArtNetPacket.FromBytes(bytes, from.Address);
-            if (packet is ArtNetPacketSettings || packet is ArtNetPacketSettingsNew || packet is ArtNetPacketLeDMXSettings)
+            if (packet != null && Replies.ContainsKey(packet.GetType()))
             {
                 dynamic settings = packet;
                 string name = packet.GetType().Name.Substring("ArtNetPacket".Length);
@@ -177,7 +183,7 @@ namespace NodeStandIn
                 {
                     dynamic stored = _Stored[packet.GetType()];
                     stored.MAC = _MAC; stored.IP = _IP; stored.SubnetMask = _Mask; stored.Gateway = _Gateway;
-                    Send(client, from, stored, packet.GetType() == typeof(ArtNetPacketSettings) ? ArtNetPacketOpcode.SettingsReply : (packet is ArtNetPacketSettingsNew ? ArtNetPacketOpcode.SettingsNewReply : ArtNetPacketOpcode.LeDMXSettingsReply));
+                    Send(client, from, stored, Replies[packet.GetType()]);
                     return name + " request: replied";
                 }
                 if (settings.Command == SettingsCommand.EnterBootloader) return EnterBootloader();
