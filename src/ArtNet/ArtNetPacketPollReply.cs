@@ -445,9 +445,7 @@ namespace ArtNet
                 this._NodeReport = Encoding.ASCII.GetString(Bytes, position, 64);
                 position += 64;
 
-                // NumPorts is read high byte first, unlike the fields above it, but GetBytes
-                // writes it low byte first; a value read here and sent again comes out with its
-                // bytes swapped.
+                // NumPorts is read high byte first, unlike the fields above it.
                 this._NumPorts = (ushort)(Bytes[position + 1] | (Bytes[position] << 8));
                 position += 2;
 
@@ -585,8 +583,8 @@ namespace ArtNet
             tempBytes = Encoding.ASCII.GetBytes(this._NodeReport.Substring(0, 64));
             bytes.AddRange(tempBytes);
 
-            bytes.Add(Convert.ToByte(this._NumPorts & 0xFF));
             bytes.Add(Convert.ToByte(this._NumPorts >> 8));
+            bytes.Add(Convert.ToByte(this._NumPorts & 0xFF));
 
             // Arrays replaced only through the setters always pass this check, but a parsed packet
             // builds its own arrays, so the check protects against other lengths.

@@ -537,7 +537,7 @@ namespace solteTra
         /// </summary>
         private void maskedTextBoxUniverse_TextChanged(object sender, EventArgs e)
         {
-            if (this.maskedTextBoxUniverse.Text != "")
+            if (this.maskedTextBoxUniverse.Text.Trim() != "")
             {
                 if (Convert.ToUInt32(this.maskedTextBoxUniverse.Text.Replace(" ", "")) > 63999)
                     this.maskedTextBoxUniverse.Text = "63999";
@@ -562,7 +562,7 @@ namespace solteTra
 
         private void maskedTextBoxChannelOffset_TextChanged(object sender, EventArgs e)
         {
-            if (this.maskedTextBoxChannelOffset.Text != "")
+            if (this.maskedTextBoxChannelOffset.Text.Trim() != "")
             {
                 if (Convert.ToUInt32(this.maskedTextBoxChannelOffset.Text.Replace(" ", "")) > 511)
                     this.maskedTextBoxChannelOffset.Text = "511";

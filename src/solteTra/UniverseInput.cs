@@ -50,7 +50,7 @@ namespace solteTra
         private void maskedTextBoxUniverse_TextChanged(object sender, EventArgs e)
         {
             // enforce mask 
-            if (maskedTextBoxUniverse.Text != "")
+            if (maskedTextBoxUniverse.Text.Trim() != "")
             {
                 // check that value isn't bigger then 
                 if (Convert.ToUInt32(maskedTextBoxUniverse.Text.Replace(" ", "")) > 63999)

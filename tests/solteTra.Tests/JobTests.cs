@@ -254,7 +254,9 @@ namespace solteTra.Tests
         {
             SelectNode();
             var universe = Control<UniverseConfiguration>("universeConfiguration1");
-            Ui(() => universe.DiscoveryPeriod = 300);
+            // An emptied universe box (prompt spaces under Mono) leaves the window open; typed again, it is sent.
+            var universeBox = Field<MaskedTextBox>(universe, "maskedTextBoxUniverse");
+            Ui(() => { universeBox.Text = ""; universeBox.Text = "1"; universe.DiscoveryPeriod = 300; });
             ReachesNode(() => Press("tabPagePort1", () => Field<Button>(universe, "buttonUpdate")), ":0@300s");
             ReachesNode(() => Press("tabPagePort1", () => Field<Button>(universe, "buttonSnapshot")), "ArtSnapshot: stored scene of port 1");
             Assert.True(File.Exists(Path.Combine(NodeFiles, "snapshot1.dmx")));

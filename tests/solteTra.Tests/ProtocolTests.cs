@@ -33,6 +33,7 @@ namespace solteTra.Tests
             Assert.Equal(reply.IP, poll.IP);
             Assert.Equal(6454, poll.Port);
             Assert.Equal(0x0C03, poll.FirmwareVersion);
+            Assert.Equal(4, poll.NumPorts);
             Assert.Equal(0x26, poll.MAC[3]);
             Assert.StartsWith("Node", poll.ShortName);
 
