@@ -55,8 +55,8 @@ namespace ArtNet
             this._OemCodeHi = OemCodeHi;
             this._OemCodeLo = OemCodeLo;
 
-            // Length counts characters, not UTF-8 bytes, so the two differ for text outside ASCII.
-            this._Length = (UInt16)Data.Length;
+            // Length counts the UTF-8 bytes that are sent.
+            this._Length = (UInt16)Encoding.UTF8.GetByteCount(Data);
             this._Data = Data;
         }
 
@@ -100,15 +100,16 @@ namespace ArtNet
             Bytes.Add(Convert.ToByte((this._ProtocolVersion & 0xFF)));
             Bytes.Add(this._OemCodeHi);
             Bytes.Add(this._OemCodeLo);
-            // The length written is one more than Length, to count the NUL added after the text.
-            Bytes.Add(Convert.ToByte((((this._Length + 1) >> 8))));
-            Bytes.Add(Convert.ToByte((((this._Length + 1) & 0xFF))));
+            // Text is sent only when it encodes to 1 to 511 bytes. The length written is then one
+            // more than Length, to count the NUL added after the text, and otherwise 0.
+            // Null Data throws.
+            Byte[] pData = Encoding.UTF8.GetBytes(this._Data);
+            Boolean sendText = (pData.Length > 0) && (pData.Length < 512);
+            Bytes.Add(Convert.ToByte(((sendText ? this._Length + 1 : 0) >> 8)));
+            Bytes.Add(Convert.ToByte(((sendText ? this._Length + 1 : 0) & 0xFF)));
 
-            // Text is sent only when its length is from 1 to 511 characters. Otherwise the header
-            // is written with no text and no NUL, and null Data throws.
-            if ((this._Data.Length > 0) && (this._Data.Length < 512))
+            if (sendText)
             {
-                Byte[] pData = Encoding.UTF8.GetBytes(this._Data);
                 Bytes.AddRange(pData);
                 Bytes.Add(0x00);
             }

@@ -156,7 +156,7 @@ namespace ArtNet
             {
                 _ID = new byte[8];
                 for (int i = 0; i < 8; i++) { _ID[i] = Bytes[i]; }
-                _OpCode = (ArtNetPacketOpcode)Convert.ToUInt16((Bytes[8] << 8) + Bytes[9]);
+                _OpCode = (ArtNetPacketOpcode)Convert.ToUInt16(Bytes[8] + (Bytes[9] << 8));
                 _ProtocolVersion = Convert.ToUInt16((Bytes[10] << 8) + Bytes[11]);
                 _ShortName = Encoding.ASCII.GetString(Bytes, 14, 18);
                 _LongName = Encoding.ASCII.GetString(Bytes, 32, 64);

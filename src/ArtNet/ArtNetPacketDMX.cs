@@ -24,11 +24,7 @@ namespace ArtNet
         public UInt16 ProtocolVersion { get { return this._ProtocolVersion; } }
         public Byte Sequence { get { return this._Sequence; } }
         public Byte Physical { get { return this._Physical; } set { this._Physical = value; } }
-        /// <summary>
-        /// The setter keeps only the low byte, for example 0x0123 becomes 0x23, but the
-        /// constructors store Universe without masking.
-        /// </summary>
-        public UInt16 Universe { get { return this._Universe; } set { this._Universe = Convert.ToUInt16(value & 0xFF); } }
+        public UInt16 Universe { get { return this._Universe; } set { this._Universe = value; } }
         public UInt16 Length { get { return Convert.ToUInt16(this._Data.Count); } }
         public List<Byte> Data { get { return this._Data; } set { this._Data = value; } }
 
@@ -57,9 +53,9 @@ namespace ArtNet
             : base(ArtNetPacketOpcode.Output)
         {
             this._ProtocolVersion = 14;
-            // This constructor increments without the wrap check, so after 255 the byte overflows
-            // to 0.
-            this._Sequence = ArtNetPacketDMX.sSequence++;
+            // Counts 1 to 255 and then wraps back to 1, as the other constructor does.
+            this._Sequence = ArtNetPacketDMX.sSequence;
+            ArtNetPacketDMX.sSequence = (Byte)(ArtNetPacketDMX.sSequence < 255 ? ArtNetPacketDMX.sSequence + 1 : 1);
             this._Physical = Physical;
             this._Universe = Universe;
             this._Data = new List<byte>();
@@ -73,9 +69,7 @@ namespace ArtNet
             {
                 _ID = new byte[8];
                 for (Int32 i = 0; i < 8; i++) { this._ID[i] = Bytes[i]; }
-                // OpCode is read here with the first byte as the high byte, while GetBytes writes
-                // it low byte first.
-                this._OpCode = (ArtNetPacketOpcode)Convert.ToUInt16((Bytes[8] << 8) + Bytes[9]);
+                this._OpCode = (ArtNetPacketOpcode)Convert.ToUInt16(Bytes[8] + (Bytes[9] << 8));
                 this._ProtocolVersion = Convert.ToUInt16((Bytes[10] << 8) + Bytes[11]);
                 this._Sequence = Bytes[12];
                 this._Physical = Bytes[13];

@@ -49,6 +49,7 @@ namespace ArtNet
         public ArtNetPacketDiagData() : base(ArtNetPacketOpcode.DiagData)
         {
             _ProtocolVersion = 14;
+            _Data = new List<Byte>();
         }
 
         /// <summary>

@@ -504,20 +504,20 @@ namespace ArtNet
                 this._MAC[4] = (byte)Bytes[position++];
                 this._MAC[5] = (byte)Bytes[position++];
 
-                this._BindIp = new byte[4];
-                this._BindIp[0] = (byte)Bytes[position++];
-                this._BindIp[1] = (byte)Bytes[position++];
-                this._BindIp[2] = (byte)Bytes[position++];
-                this._BindIp[3] = (byte)Bytes[position++];
-
-                this._BindIndex = (byte)Bytes[position++];
-                this._Status2 = (byte)Bytes[position++];
-
-                // The catch lets a reply that ends early still parse; any filler bytes not present
-                // stay zero.
+                // The catch lets a reply that ends early still parse; any bind, status or filler
+                // bytes not present stay zero.
                 this._Filler = new byte[26];
                 try
                 {
+                    this._BindIp = new byte[4];
+                    this._BindIp[0] = (byte)Bytes[position++];
+                    this._BindIp[1] = (byte)Bytes[position++];
+                    this._BindIp[2] = (byte)Bytes[position++];
+                    this._BindIp[3] = (byte)Bytes[position++];
+
+                    this._BindIndex = (byte)Bytes[position++];
+                    this._Status2 = (byte)Bytes[position++];
+
                     for (int i = 0; i < 25; i++)
                     {
                         this._Filler[i] = (byte)Bytes[position++];

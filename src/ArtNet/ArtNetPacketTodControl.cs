@@ -32,12 +32,14 @@ namespace ArtNet
             _ProtocolVersion = 14;
         }
 
-        /// <summary>
-        /// There is no length check, so input shorter than 24 bytes throws
-        /// IndexOutOfRangeException.
-        /// </summary>
         public ArtNetPacketTodControl(byte[] Bytes) : base(ArtNetPacketOpcode.TodControl)
         {
+            // The header must be complete before the address can be read from byte 23.
+            if (Bytes.Length < 24)
+            {
+                throw new ArtNetInvalidLengthException();
+            }
+
             _ID = new byte[8];
             for (int i = 0; i < 8; i++)
             {

@@ -116,8 +116,8 @@ namespace ArtNet
             Bytes.Add(this._Key);
             Bytes.Add(this._SubKey);
 
-            // Empty Data gives a full 512-byte zero block, and null Data throws.
-            if (this._Data.Length == 0)
+            // Empty or unset Data gives a full 512-byte zero block.
+            if (String.IsNullOrEmpty(this._Data))
             {
                 for (Int32 i = 0; i < 512; i++)
                 {
@@ -127,12 +127,10 @@ namespace ArtNet
             else
             {
                 Byte[] pData = Encoding.UTF8.GetBytes(this._Data);
-                Bytes.AddRange(pData);
+                // The encoded text fills at most 512 bytes and is padded with zeros to 512.
+                Bytes.AddRange(new ArraySegment<Byte>(pData, 0, Math.Min(512, pData.Length)));
 
-                // The padding count uses characters, not encoded bytes. With non-ASCII text the
-                // block is longer than 512 bytes, and text longer than 512 characters gets no
-                // padding.
-                for (Int32 i = 0; i < (512 - this._Data.Length); i++)
+                for (Int32 i = 0; i < (512 - pData.Length); i++)
                 {
                     Bytes.Add(0x00);
                 }

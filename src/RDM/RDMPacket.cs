@@ -84,10 +84,13 @@ namespace RDM
                 Bytes.Add(Convert.ToByte(_SubDevice >> 8));
                 Bytes.Add(Convert.ToByte(_SubDevice & 0xFF));
                 Bytes.Add(Convert.ToByte(_CommandClass));
-                Bytes.Add(Convert.ToByte((UInt16)_ParameterData.ParameterID >> 8));
-                Bytes.Add(Convert.ToByte((UInt16)_ParameterData.ParameterID & 0xFF));
+                // A request built without parameter data sends parameter ID 0 and no data.
+                UInt16 PID = _ParameterData == null ? (UInt16)0 : (UInt16)_ParameterData.ParameterID;
+                Bytes.Add(Convert.ToByte(PID >> 8));
+                Bytes.Add(Convert.ToByte(PID & 0xFF));
                 Bytes.Add(Convert.ToByte(_ParameterDataLength));
-                Bytes.AddRange(_ParameterData.Bytes);
+                if (_ParameterData != null)
+                    Bytes.AddRange(_ParameterData.Bytes);
 
                 // The checksum is the 16-bit sum of every byte before it, start code included, and
                 // it wraps on overflow. It is sent high byte first.

@@ -12,7 +12,7 @@ namespace TFTP
         public Boolean IsCompleted { get { return _IsCompleted; } }
 
         private WaitHandle _AsyncWaitHandle;
-        public WaitHandle AsyncWaitHandle { get { return _AsyncWaitHandle; } }
+        public WaitHandle AsyncWaitHandle { get { return _AsyncWaitHandle ?? (_AsyncWaitHandle = new Mutex(false)); } }
 
         private Boolean _CompletedSynchronously;
         public Boolean CompletedSynchronously { get { return _CompletedSynchronously; } }
@@ -23,7 +23,6 @@ namespace TFTP
         public TFTPAsyncResult(TFTPClient Client)
         {
             _Client = Client;
-            _AsyncWaitHandle = new Mutex(false);
             _AsyncState = Client;
             _IsCompleted = true;
             _CompletedSynchronously = false;

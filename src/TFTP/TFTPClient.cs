@@ -58,7 +58,7 @@ namespace TFTP
 
         private void Timer_Callback(Object State)
         {
-            if (_State == TFTPState.Put)
+            if (_State == TFTPState.Put || _State == TFTPState.Get)
             {
                 DateTime Now = DateTime.Now;
                 if (_TimeoutRetryCounter < 6)
@@ -77,8 +77,24 @@ namespace TFTP
                 }
                 else
                 {
-                    _State = TFTPState.Idle;
+                    EndTransfer();
                 }
+            }
+        }
+
+        /// <summary>
+        /// Ends a transfer that failed: the file is closed and a new transfer can begin.
+        /// </summary>
+        private void EndTransfer()
+        {
+            _State = TFTPState.Idle;
+            if (_FileWriter != null)
+            {
+                _FileWriter.Close();
+            }
+            if (_FileReader != null)
+            {
+                _FileReader.Close();
             }
         }
 
@@ -162,18 +178,31 @@ namespace TFTP
                         {
                             _EndPoint = parentEndPoint;
                         }
-                        _FileWriter.Write(DataPacket.Data);
-                        SendPacket(new TFTPAcknowledgePacket(Convert.ToUInt16(DataPacket.BlockNumber)), parentEndPoint);
-                        if (DataPacket.Data.Length < 512)
+                        TFTPAcknowledgePacket LastAck = _LastSentPacket as TFTPAcknowledgePacket;
+                        if (LastAck != null && DataPacket.BlockNumber != (ushort)(LastAck.BlockNumber + 1))
                         {
-                            _State = TFTPState.Get_Finished;
-                            _FileWriter.Flush();
-                            _FileWriter.Close();
+                            // A block already written comes again when its ack was lost: ack again, write once.
+                            SendPacket(LastAck, parentEndPoint);
                         }
-                        if (_Callback != null)
+                        else
                         {
-                            _Callback(new TFTPAsyncResult(this));
+                            _FileWriter.Write(DataPacket.Data);
+                            SendPacket(new TFTPAcknowledgePacket(Convert.ToUInt16(DataPacket.BlockNumber)), parentEndPoint);
+                            if (DataPacket.Data.Length < 512)
+                            {
+                                _State = TFTPState.Get_Finished;
+                                _FileWriter.Flush();
+                                _FileWriter.Close();
+                            }
+                            if (_Callback != null)
+                            {
+                                _Callback(new TFTPAsyncResult(this));
+                            }
                         }
+                    }
+                    else if (Packet.OpCode == TFTPOpCode.Error)
+                    {
+                        EndTransfer();
                     }
                 }
                 else if (_State == TFTPState.Put)
@@ -234,8 +263,13 @@ namespace TFTP
                     }
                 }
             }
+            catch (SocketException)
+            {
+                // Reported by the socket; the timer sends the last packet again.
+            }
             catch
             {
+                EndTransfer();
             }
 
             parentUDP.BeginReceive(ClientReceive_Callback, this);

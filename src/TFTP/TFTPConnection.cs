@@ -18,7 +18,10 @@ namespace TFTP
         protected TFTPPacket _LastSentPacket;
 
         protected bool _IsOpen;
-        public bool IsOpen { get { return _IsOpen; } }
+        /// <summary>
+        /// False once the transfer has ended, or when nothing has been sent for 30 seconds.
+        /// </summary>
+        public bool IsOpen { get { return _IsOpen && (DateTime.Now - _LastSentPacketTime).TotalSeconds < 30; } }
 
         protected abstract void ProcessReceivedPacket(TFTPPacket Packet);
 
@@ -30,6 +33,15 @@ namespace TFTP
             _LastSentPacketTime = DateTime.Now;
             _UDPClient.BeginReceive(ConnectionReceive_Callback, this);
             _IsOpen = true;
+        }
+
+        /// <summary>
+        /// Releases the socket; the server calls it once the connection is no longer open.
+        /// </summary>
+        public virtual void Close()
+        {
+            _IsOpen = false;
+            _UDPClient.Close();
         }
 
         public void SendPacket(TFTPPacket Packet)
@@ -49,15 +61,20 @@ namespace TFTP
             {
                 TFTPPacket Packet = TFTPPacket.FromBytes(parentUDP.EndReceive(Result, ref parentEndPoint));
                 this.ProcessReceivedPacket(Packet);
-
-                if (_IsOpen)
-                {
-                    parentUDP.BeginReceive(this.ConnectionReceive_Callback, this);
-                }
             }
-            catch (SocketException)
+            catch (ObjectDisposedException)
             {
-                //Client closed while trying to recieve data, stop do nothing
+                //Connection closed while trying to recieve data, stop do nothing
+                return;
+            }
+            catch (Exception)
+            {
+                // A packet that can't be read, or an error the socket reports, is dropped.
+            }
+
+            if (_IsOpen)
+            {
+                parentUDP.BeginReceive(this.ConnectionReceive_Callback, this);
             }
         }
 

@@ -17,7 +17,15 @@ namespace TFTP
         public TFTPConnection_GET(DirectoryInfo WorkingDirectory, TFTPRequestPacket Request, IPEndPoint Destination)
             : base(Request, Destination)
         {
-            _FileReader = File.OpenRead(GetLocalPath(WorkingDirectory, Request.FileName));
+            try
+            {
+                _FileReader = File.OpenRead(GetLocalPath(WorkingDirectory, Request.FileName));
+            }
+            catch
+            {
+                base.Close();
+                throw;
+            }
             SendPacket(new TFTPDataPacket(1, ReadBlock()));
 
             _TimeoutTimer = new Timer(Timer_Callback, null, 1000, 1000);
@@ -50,6 +58,13 @@ namespace TFTP
             return FullPath;
         }
 
+        public override void Close()
+        {
+            _TimeoutTimer.Dispose();
+            _FileReader.Close();
+            base.Close();
+        }
+
         private void Timer_Callback(Object State)
         {
             if (_LastSentPacket != null && _IsOpen == true)
@@ -78,6 +93,7 @@ namespace TFTP
                 TFTPDataPacket LastDataPacket = (TFTPDataPacket)_LastSentPacket;
                 if (LastDataPacket.BlockNumber == AckPacket.BlockNumber)
                 {
+                    _TimeoutRetryCounter = 0;
                     if (LastDataPacket.Data.Length < 512)
                     {
                         _FileReader.Close();

@@ -12,8 +12,16 @@ namespace TFTP
         public TFTPConnection_PUT(DirectoryInfo WorkingDirectory, TFTPRequestPacket Request, IPEndPoint Destination)
             : base(Request, Destination)
         {
-            FileStream NewFile = new FileStream(GetLocalPath(WorkingDirectory, Request.FileName), FileMode.Create);
-            _FileWriter = new BinaryWriter(NewFile);
+            try
+            {
+                FileStream NewFile = new FileStream(GetLocalPath(WorkingDirectory, Request.FileName), FileMode.Create);
+                _FileWriter = new BinaryWriter(NewFile);
+            }
+            catch
+            {
+                base.Close();
+                throw;
+            }
 
             SendPacket(new TFTPAcknowledgePacket(0));
         }
@@ -29,11 +37,24 @@ namespace TFTP
             return FullPath;
         }
 
+        public override void Close()
+        {
+            _FileWriter.Close();
+            base.Close();
+        }
+
         protected override void ProcessReceivedPacket(TFTPPacket Packet)
         {
             if (this._IsOpen && Packet.OpCode == TFTPOpCode.Data)
             {
                 TFTPDataPacket DataPacket = (TFTPDataPacket)Packet;
+                TFTPAcknowledgePacket LastAck = (TFTPAcknowledgePacket)_LastSentPacket;
+                if (DataPacket.BlockNumber != (ushort)(LastAck.BlockNumber + 1))
+                {
+                    // A block already written comes again when its ack was lost: ack again, write once.
+                    SendPacket(LastAck);
+                    return;
+                }
                 _FileWriter.Write(DataPacket.Data);
                 SendPacket(new TFTPAcknowledgePacket(DataPacket.BlockNumber));
                 if (DataPacket.Data.Length < 512)

@@ -25,11 +25,15 @@ namespace TFTP
 
         private void CleanupTimer_Callback(Object State)
         {
-            for (int i = 0; i < _Connections.Count; ++i)
+            lock (_Connections)
             {
-                if (_Connections[i].IsOpen == false)
+                for (int i = 0; i < _Connections.Count; ++i)
                 {
-                    _Connections.RemoveAt(i);
+                    if (_Connections[i].IsOpen == false)
+                    {
+                        _Connections[i].Close();
+                        _Connections.RemoveAt(i--);
+                    }
                 }
             }
         }
@@ -39,15 +43,25 @@ namespace TFTP
             UdpClient parentUDP = ((TFTPServer)Result.AsyncState)._UDPClient;
 
             IPEndPoint parentEndPoint = ((TFTPServer)Result.AsyncState)._EndPoint;
-            TFTPPacket Packet = TFTPPacket.FromBytes(parentUDP.EndReceive(Result, ref parentEndPoint));
+            try
+            {
+                TFTPPacket Packet = TFTPPacket.FromBytes(parentUDP.EndReceive(Result, ref parentEndPoint));
 
-            if (Packet.OpCode == TFTPOpCode.WriteRequest)
-            {
-                _Connections.Add(new TFTPConnection_PUT(_WorkingDirectory, (TFTPRequestPacket)Packet, parentEndPoint));
+                lock (_Connections)
+                {
+                    if (Packet.OpCode == TFTPOpCode.WriteRequest)
+                    {
+                        _Connections.Add(new TFTPConnection_PUT(_WorkingDirectory, (TFTPRequestPacket)Packet, parentEndPoint));
+                    }
+                    else if (Packet.OpCode == TFTPOpCode.ReadRequest)
+                    {
+                        _Connections.Add(new TFTPConnection_GET(_WorkingDirectory, (TFTPRequestPacket)Packet, parentEndPoint));
+                    }
+                }
             }
-            else if (Packet.OpCode == TFTPOpCode.ReadRequest)
+            catch (Exception)
             {
-                _Connections.Add(new TFTPConnection_GET(_WorkingDirectory, (TFTPRequestPacket)Packet, parentEndPoint));
+                // A request that can't be read or served is dropped, and the server goes on listening.
             }
 
             parentUDP.BeginReceive(ServerReceive_Callback, this);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using ArtNet;
 using RDM;
@@ -36,19 +37,26 @@ namespace solteTra.Tests
             Assert.Equal(4, poll.NumPorts);
             Assert.Equal(0x26, poll.MAC[3]);
             Assert.StartsWith("Node", poll.ShortName);
+            var shortReply = (ArtNetPacketPollReply)ArtNetPacket.FromBytes(reply.GetBytes().Take(207).ToArray(), Peer);
+            Assert.Equal(reply.MAC, shortReply.MAC);
 
             Assert.StartsWith("DELETE=conf.yml", RoundTrip<ArtNetCommand>(new ArtNetCommand(0x6A, 0x6B, "DELETE=conf.yml")).Data);
 
             var trigger = RoundTrip<ArtNetTrigger>(new ArtNetTrigger(106, 107, 5, 3, "SIZE1048576"));
             Assert.Equal(new object[] { (byte)5, (byte)3, "SIZE1048576" }, new object[] { trigger.Key, trigger.SubKey, trigger.Data.TrimEnd('\0') });
 
-            var dmx = RoundTrip<ArtNetPacketDMX>(new ArtNetPacketDMX(0, 3, new List<byte> { 1, 2, 255 }));
-            Assert.Equal(3, dmx.Universe);
+            Assert.Equal(530, new ArtNetTrigger().GetBytes().Count);
+
+            var sentDmx = new ArtNetPacketDMX(0, 3, new List<byte> { 1, 2, 255 }) { Universe = 0x123 };
+            var dmx = RoundTrip<ArtNetPacketDMX>(sentDmx);
+            Assert.Equal(0x123, dmx.Universe);
             Assert.Equal(new byte[] { 1, 2, 255 }, dmx.Data.Take(3));
+            Assert.Equal(sentDmx.GetBytes(), dmx.GetBytes());
 
             var diag = RoundTrip<ArtNetPacketDiagData>(new ArtNetPacketDiagData(new List<byte> { 65, 66 }) { Priority = 0x40 });
             Assert.Equal(0x40, diag.Priority);
             Assert.Equal(new byte[] { 65, 66 }, diag.Data);
+            Assert.Empty(RoundTrip<ArtNetPacketDiagData>(new ArtNetPacketDiagData()).Data);
 
             var settings = new ArtNetPacketSettings(4) { Command = SettingsCommand.UpdateUniverse, IP = IPAddress.Parse("2.0.0.20"), MagicNumber2 = ArtNetPacketSettings.MagicNumbers[1] };
             settings.PortSettings[2].DiscoveryPeriod = 300;
@@ -70,8 +78,13 @@ namespace solteTra.Tests
             var parsedPixels = RoundTrip<ArtNetPacketLeDMXSettings>(pixels);
             Assert.Equal(new byte[] { 7, 4, 3 }, new[] { parsedPixels.SyncMode, parsedPixels.MappingMode, parsedPixels.GroupSize[5] });
 
-            var address = RoundTrip<ArtNetPacketAddress>(new ArtNetPacketAddress { ShortName = "Short", LongName = "Longer name" });
+            var sentAddress = new ArtNetPacketAddress { ShortName = "Short", LongName = "Longer name" };
+            var address = RoundTrip<ArtNetPacketAddress>(sentAddress);
             Assert.StartsWith("Short", address.ShortName);
+            Assert.Equal(sentAddress.GetBytes(), address.GetBytes());
+
+            var rdm = new ArtNetPacketRDM(new RDMResponse(ResponseBytes(RDMResponseTypeEnum.Response_Type_ACK, RDMParameterIDEnum.Device_Info, new byte[19])), 1);
+            Assert.Equal(rdm.GetBytes(), RoundTrip<ArtNetPacketRDM>(rdm).GetBytes());
         }
 
         [Fact]
@@ -112,6 +125,23 @@ namespace solteTra.Tests
             Assert.Equal(new byte[] { 0, 6 }, nack.ParameterData.Bytes);
         }
 
+        static byte[] WaitForFile(string path, int length)
+        {
+            byte[] received = null;
+            for (int i = 0; i < 100 && (received == null || received.Length < length); i++)
+            {
+                Thread.Sleep(100);
+                try { received = File.ReadAllBytes(path); } catch (IOException) { }
+            }
+            return received;
+        }
+
+        static void Send(UdpClient peer, IPEndPoint to, params TFTPPacket[] packets)
+        {
+            foreach (var packet in packets)
+                peer.Send(packet.GetBytes(), packet.GetBytes().Length, to);
+        }
+
         [Fact]
         public void TFTPServerServesABinaryFileByGet()
         {
@@ -122,15 +152,33 @@ namespace solteTra.Tests
             File.WriteAllBytes(Path.Combine(served.FullName, "firmware.enc"), content);
 
             new TFTPServer(served);
-            new TFTPClient(6969, fetched).BeginGet("firmware.enc", TFTPMode.Octet, null, new IPEndPoint(IPAddress.Loopback, 69));
-
-            byte[] received = null;
-            for (int i = 0; i < 100 && (received == null || received.Length < content.Length); i++)
+            var server = new IPEndPoint(IPAddress.Loopback, 69);
+            using (var peer = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            using (var source = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             {
-                Thread.Sleep(100);
-                try { received = File.ReadAllBytes(Directory.GetFiles(fetched.FullName).Single()); } catch (IOException) { }
+                peer.Client.ReceiveTimeout = source.Client.ReceiveTimeout = 5000;
+                // Requests that can't be read or served leave the server listening.
+                peer.Send(new byte[] { 0, 9, 1 }, 3, server);
+                peer.Send(new byte[] { 0, 1, 65, 0 }, 4, server);
+                Send(peer, server, new TFTPReadRequestPacket("missing.enc", TFTPMode.Octet));
+
+                // An upload whose first block comes twice is written once.
+                Send(peer, server, new TFTPWriteRequestPacket("upload.enc", TFTPMode.Octet));
+                IPEndPoint connection = null;
+                peer.Receive(ref connection);
+                Send(peer, connection, new TFTPDataPacket(1, content.Take(512).ToArray()), new TFTPDataPacket(1, content.Take(512).ToArray()), new TFTPDataPacket(2, content.Skip(512).Take(100).ToArray()));
+                Assert.Equal(content.Take(612), WaitForFile(Path.Combine(served.FullName, "upload.enc"), 612));
+
+                // A download whose first block comes twice is written once.
+                new TFTPClient(6970, fetched).BeginGet("repeated.enc", TFTPMode.Octet, null, (IPEndPoint)source.Client.LocalEndPoint);
+                IPEndPoint client = null;
+                source.Receive(ref client);
+                Send(source, client, new TFTPDataPacket(1, content.Take(512).ToArray()), new TFTPDataPacket(1, content.Take(512).ToArray()), new TFTPDataPacket(2, content.Skip(512).Take(100).ToArray()));
+                Assert.Equal(content.Take(612), WaitForFile(Path.Combine(fetched.FullName, "repeated.enc"), 612));
             }
-            Assert.Equal(content, received);
+
+            new TFTPClient(6969, fetched).BeginGet("firmware.enc", TFTPMode.Octet, null, server);
+            Assert.Equal(content, WaitForFile(Path.Combine(fetched.FullName, "firmware.enc"), content.Length));
         }
     }
 }
