@@ -57,8 +57,7 @@ namespace solteTra
 
         /// <summary>
         /// If the requested endpoint cannot be bound, binds the same address on a system-chosen
-        /// port. Both workers start before the queue and device dictionary exist, so they can
-        /// briefly see null fields.
+        /// port. The queue and device dictionary exist before the workers start.
         /// </summary>
         public ArtnetCommunicator(IPEndPoint BindPoint)
         {
@@ -77,6 +76,9 @@ namespace solteTra
             _EventMutex = new Mutex();
             _DeviceListMutex = new Mutex();
 
+            _PacketsToSend = new Queue<ArtNetQueuedPacket>();
+            _ArtNetDevices = new Dictionary<IPAddress, ArtNetDevice>();
+
             _ReceiveWorker = new BackgroundWorker();
             _ReceiveWorker.DoWork += _ReceiveWorker_DoWork;
             _ReceiveWorker.WorkerSupportsCancellation = true;
@@ -86,9 +88,6 @@ namespace solteTra
             _TransmitWorker.DoWork += _TransmitWorker_DoWork;
             _TransmitWorker.WorkerSupportsCancellation = true;
             _TransmitWorker.RunWorkerAsync();
-
-            _PacketsToSend = new Queue<ArtNetQueuedPacket>();
-            _ArtNetDevices = new Dictionary<IPAddress, ArtNetDevice>();
         }
 
         /// <summary>
@@ -163,8 +162,7 @@ namespace solteTra
 
         /// <summary>
         /// Holds the transmit lock so the sender never uses a closed client. If the new bind fails,
-        /// the lock is released first and it falls back to a random port, in which case the device
-        /// list is not cleared.
+        /// it falls back to a random port, in which case the device list is not cleared.
         /// </summary>
         public void ReBind(IPEndPoint BindPoint)
         {
@@ -180,13 +178,16 @@ namespace solteTra
                     _UDPClient.EnableBroadcast = true;
                     _BindPoint = BindPoint;
                     ClearDetectedDevices();
-                    _TransmitMutex.ReleaseMutex();
                 }
                 catch (SocketException)
                 {
-                    _TransmitMutex.ReleaseMutex();
                     _BindPoint = new IPEndPoint(BindPoint.Address, 0);              // Try again with random port number
                     _UDPClient = new UdpClient(_BindPoint);
+                    _UDPClient.EnableBroadcast = true;
+                }
+                finally
+                {
+                    _TransmitMutex.ReleaseMutex();
                 }
             }
         }
@@ -196,10 +197,16 @@ namespace solteTra
             // The 10 ms wait means a busy device list can make this silently do nothing.
             if (_DeviceListMutex.WaitOne(10))
             {
-                _ArtNetDevices.Clear();
-                if(DeviceListUpdatedEvent!=null)
-                    DeviceListUpdatedEvent(new ReadOnlyCollection<ArtNetDevice>(_ArtNetDevices.Values.ToArray()));
-                _DeviceListMutex.ReleaseMutex();
+                try
+                {
+                    _ArtNetDevices.Clear();
+                    if(DeviceListUpdatedEvent!=null)
+                        DeviceListUpdatedEvent(new ReadOnlyCollection<ArtNetDevice>(_ArtNetDevices.Values.ToArray()));
+                }
+                finally
+                {
+                    _DeviceListMutex.ReleaseMutex();
+                }
             }
         }
 
@@ -207,13 +214,19 @@ namespace solteTra
         {
             if (_DeviceListMutex.WaitOne(10))
             {
-                if (_ArtNetDevices.ContainsKey(Device.Properties.IP))
+                try
                 {
-                    _ArtNetDevices.Remove(Device.Properties.IP);
-                    if(DeviceListUpdatedEvent!=null)
-                        DeviceListUpdatedEvent(new ReadOnlyCollection<ArtNetDevice>(_ArtNetDevices.Values.ToArray()));
+                    if (_ArtNetDevices.ContainsKey(Device.Properties.IP))
+                    {
+                        _ArtNetDevices.Remove(Device.Properties.IP);
+                        if(DeviceListUpdatedEvent!=null)
+                            DeviceListUpdatedEvent(new ReadOnlyCollection<ArtNetDevice>(_ArtNetDevices.Values.ToArray()));
+                    }
                 }
-                _DeviceListMutex.ReleaseMutex();
+                finally
+                {
+                    _DeviceListMutex.ReleaseMutex();
+                }
             }
         }
 
@@ -259,9 +272,15 @@ namespace solteTra
                                     }
                                     if (_EventMutex.WaitOne())
                                     {
-                                        if (ReceivedArtNetPacketEvent != null)
-                                            ReceivedArtNetPacketEvent(Packet);
-
+                                        try
+                                        {
+                                            if (ReceivedArtNetPacketEvent != null)
+                                                ReceivedArtNetPacketEvent(Packet);
+                                        }
+                                        catch (Exception ex)
+                                        {
+                                            Log.Write(ex.Message);
+                                        }
                                         _EventMutex.ReleaseMutex();
                                     }
                                 }
@@ -276,10 +295,11 @@ namespace solteTra
                     }
                     catch (SocketException)
                     {
+                        Thread.Sleep(50);
                     }
                     catch (Exception)
                     {// Problems with accessing _Client.Available
-
+                        Thread.Sleep(50);
                     }
                 }
             }
@@ -348,20 +368,25 @@ namespace solteTra
         {
             if (_DeviceListMutex.WaitOne())
             {
-                ArtNetDevice device = new ArtNetDevice(PollReply);
-                if (!_ArtNetDevices.ContainsKey(PollReply.IP))
+                try
                 {
-                    _ArtNetDevices.Add(PollReply.IP, device);
+                    ArtNetDevice device = new ArtNetDevice(PollReply);
+                    if (!_ArtNetDevices.ContainsKey(PollReply.IP))
+                    {
+                        _ArtNetDevices.Add(PollReply.IP, device);
+                    }
+                    else
+                    {
+                        _ArtNetDevices[PollReply.IP].UpdateDeviceProperties(PollReply);
+                    }
+
+                    if (DeviceListUpdatedEvent != null)
+                        DeviceListUpdatedEvent(new ReadOnlyCollection<ArtNetDevice>(_ArtNetDevices.Values.ToArray()));
                 }
-                else
+                finally
                 {
-                    _ArtNetDevices[PollReply.IP].UpdateDeviceProperties(PollReply);
+                    _DeviceListMutex.ReleaseMutex();
                 }
-
-                if (DeviceListUpdatedEvent != null)
-                    DeviceListUpdatedEvent(new ReadOnlyCollection<ArtNetDevice>(_ArtNetDevices.Values.ToArray()));
-
-                _DeviceListMutex.ReleaseMutex();
             }
         }
 

@@ -98,7 +98,10 @@ namespace solteTra
         void universeSelectorRX_UniverseChangedEvent(UniverseSelector Source, ushort Universe)
         {
             // Drops all known sources so merging restarts with only senders on the new universe.
-            _ReceivedPackets.Clear();
+            lock (_ReceivedPackets)
+            {
+                _ReceivedPackets.Clear();
+            }
             _ShouldUpdateDeviceList = true;
             UpdateReceivedDMXDataListBox();
         }
@@ -115,10 +118,13 @@ namespace solteTra
             }
 
             listViewDevices.Items.Clear();
-            foreach (var packet in _ReceivedPackets.Values)
+            lock (_ReceivedPackets)
             {
-                var item = new ListViewItem(packet.Source.ToString());
-                listViewDevices.Items.Add(item);
+                foreach (var packet in _ReceivedPackets.Values)
+                {
+                    var item = new ListViewItem(packet.Source.ToString());
+                    listViewDevices.Items.Add(item);
+                }
             }
         }
 
@@ -138,12 +144,16 @@ namespace solteTra
                 {
 
                     //Add to rate counter
-                    if ((_ReceivedPackets.Values.Count > 0) && (new List<ArtNetPacketDMX>(_ReceivedPackets.Values)[0].Source.Equals(PacketDmx.Source)))
-                        _ReceiveRateCounter++;
+                    lock (_ReceivedPackets)
+                    {
+                        if ((_ReceivedPackets.Values.Count > 0) && (new List<ArtNetPacketDMX>(_ReceivedPackets.Values)[0].Source.Equals(PacketDmx.Source)))
+                            _ReceiveRateCounter++;
+                    }
 
 
                     // Holds the lock while replacing the source's packet and merging, so the merge
-                    // sees one consistent set of packets.
+                    // sees one consistent set of packets. The window is updated after the lock is
+                    // left, since the window's thread takes the same lock.
                     lock (_ReceivedPackets)
                     {
                         if (_ReceivedPackets.ContainsKey(Packet.Source))
@@ -238,12 +248,11 @@ namespace solteTra
                                 _ReceivedLength = outputValues.Length;
                                 dmxDisplayControl.SetValues(outputValues);
                             }
-
-                            dmxDisplayControl.DisplayOnly = true;
-                            UpdateReceiveTransmit();
-                            
                         }
                     }
+
+                    dmxDisplayControl.DisplayOnly = true;
+                    UpdateReceiveTransmit();
 
                     // Rebuilds the device list only when a new source appeared or the universe
                     // changed, not on every packet.

@@ -155,6 +155,8 @@ namespace solteTra
         private void textBoxIP_KeyDown(object sender, KeyEventArgs e)
         {
             TextBox me = (TextBox)sender;
+            // Delete, Home, End, the arrows, Shift and Ctrl shortcuts edit or move inside the box.
+            bool editKey = e.KeyCode == Keys.Delete || e.KeyCode == Keys.ShiftKey || (e.KeyCode >= Keys.End && e.KeyCode <= Keys.Down) || e.Control;
 
             if (e.KeyValue == 190 && me.SelectionLength == 0) // skip to next control on DOT
             {
@@ -163,7 +165,7 @@ namespace solteTra
                 // Moves in TabIndex order and wraps from the last gateway box to the first IP box.
                 me.Parent.SelectNextControl(this.ActiveControl, true, true, false, true);
             }
-            else if (me.Text.Length >= 3 && me.SelectionLength == 0 && e.KeyValue != 8) { // skip to next when 3 digits are entered (except backspace)
+            else if (me.Text.Length >= 3 && me.SelectionLength == 0 && e.KeyValue != 8 && !editKey) { // skip to next when 3 digits are entered (except backspace)
                 me.Parent.SelectNextControl(this.ActiveControl, true, true, false, true);
                 e.Handled = true;
             }
@@ -171,7 +173,7 @@ namespace solteTra
             // don't allow non-digit characters
             char charValue = (char)e.KeyValue;
             // 96 to 105 are the numpad digits, and 8 is Backspace.
-            if ((e.KeyValue < 96 || e.KeyValue > 105) && !Char.IsDigit(charValue) && charValue != 8)
+            if ((e.KeyValue < 96 || e.KeyValue > 105) && !Char.IsDigit(charValue) && charValue != 8 && !editKey)
             {
                 e.SuppressKeyPress = true;
                 e.Handled = true;

@@ -55,7 +55,7 @@ namespace solteTra
 
         public bool DisplayAlternate
         {
-            get { return labelStartChannelAlt.Visible; }
+            get { return groupBoxAlternateMapping.Enabled; }
             // Only enables or disables the group. The Alt properties still read and write their
             // boxes when it is disabled.
             set

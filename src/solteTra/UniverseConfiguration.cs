@@ -378,7 +378,7 @@ namespace solteTra
 
 
                 // Returns 0..63998. For example, text "257" returns 256.
-                return (UInt16)(Convert.ToUInt16(this.maskedTextBoxUniverse.Text) - 1);
+                return (UInt16)(Convert.ToUInt16(this.maskedTextBoxUniverse.Text.Replace(" ", "")) - 1);
             }
             set
             {
@@ -421,7 +421,7 @@ namespace solteTra
                     this.maskedTextBoxChannelOffset.Text = "0";
                 }
 
-                return Convert.ToUInt16(this.maskedTextBoxChannelOffset.Text);
+                return Convert.ToUInt16(this.maskedTextBoxChannelOffset.Text.Replace(" ", ""));
             }
             set
             {
@@ -547,7 +547,7 @@ namespace solteTra
 
                 Int32 Temp = 0;
 
-                Temp = Convert.ToInt32(this.maskedTextBoxUniverse.Text) - 1;
+                Temp = Convert.ToInt32(this.maskedTextBoxUniverse.Text.Replace(" ", "")) - 1;
                 // Only the low 15 bits are kept. The highest entry, 63999, gives 63998 = 0xF9FE,
                 // which becomes 0x79FE: Net "79", Subnet "F", Universe "E".
                 Temp = Temp & 0x7FFF;

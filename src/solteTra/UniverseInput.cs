@@ -31,7 +31,7 @@ namespace solteTra
                     maskedTextBoxUniverse.Text = "1";
                 }
 
-                return (ushort)(Convert.ToUInt16(maskedTextBoxUniverse.Text) - 1);
+                return (ushort)(Convert.ToUInt16(maskedTextBoxUniverse.Text.Replace(" ", "")) - 1);
             }
 
             set {
@@ -69,7 +69,7 @@ namespace solteTra
                 // get lower universe number
 
 
-                Universe = Convert.ToInt32(maskedTextBoxUniverse.Text) - 1;
+                Universe = Convert.ToInt32(maskedTextBoxUniverse.Text.Replace(" ", "")) - 1;
 
                 // Keeps 15 bits: net in bits 8-14, subnet in bits 4-7, universe in bits 0-3.
                 // Example: entry 291 gives 290 = 0x122, shown as 01, 2, 2. Entry 63999 gives

@@ -254,9 +254,12 @@ namespace solteTra.Tests
         {
             SelectNode();
             var universe = Control<UniverseConfiguration>("universeConfiguration1");
-            // An emptied universe box (prompt spaces under Mono) leaves the window open; typed again, it is sent.
+            // An emptied universe box (prompt spaces under Mono) leaves the window open, and so does one
+            // typed with a gap; typed again, it is sent.
             var universeBox = Field<MaskedTextBox>(universe, "maskedTextBoxUniverse");
-            Ui(() => { universeBox.Text = ""; universeBox.Text = "1"; universe.DiscoveryPeriod = 300; });
+            Ui(() => { universeBox.Text = ""; universeBox.Text = "1 2"; universe.DiscoveryPeriod = 300; });
+            ReachesNode(() => Press("tabPagePort1", () => Field<Button>(universe, "buttonUpdate")), ":11@300s");
+            Ui(() => universeBox.Text = "1");
             ReachesNode(() => Press("tabPagePort1", () => Field<Button>(universe, "buttonUpdate")), ":0@300s");
             ReachesNode(() => Press("tabPagePort1", () => Field<Button>(universe, "buttonSnapshot")), "ArtSnapshot: stored scene of port 1");
             Assert.True(File.Exists(Path.Combine(NodeFiles, "snapshot1.dmx")));
@@ -276,6 +279,10 @@ namespace solteTra.Tests
             WaitFor(() => Ui(() => devices.Items.Cast<ListViewItem>().Any(i => i.SubItems[1].Text.StartsWith("Renamed"))));
 
             SelectNode();
+            // Delete edits inside an address box, as in any text box.
+            var delete = new KeyEventArgs(Keys.Delete);
+            Ui(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<TextBox>(Control<IPConfigControl>("ipConfigControl1"), "textBoxIP2"), new object[] { delete }));
+            Assert.False(delete.SuppressKeyPress);
             Ui(() => Control<IPConfigControl>("ipConfigControl1").SubnetMask = IPAddress.Parse("255.255.0.0"));
             ReachesNode(() => { Start(() => Press("tabPageNetworkSettings", () => Control<Button>("buttonUpdateIP"))); Answer(DialogResult.Yes); }, "network 2.0.0.10/255.255.0.0");
         }
