@@ -734,6 +734,7 @@ namespace solteTra
         {
             FormAbout AboutForm = new FormAbout();
             AboutForm.ShowDialog();
+            AboutForm.Dispose();
         }
 
         private bool OldFirmware()

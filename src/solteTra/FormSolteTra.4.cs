@@ -618,15 +618,13 @@ namespace solteTra
                             labelUDPPort.Text = "16454";
                             labelFirmwareAltPort.Visible = true;
                             groupBoxUDPPort.BackColor = Color.OrangeRed;
-                            // This branch does not poll or hand the adapter to the recorder and
-                            // log, even when the alternate bind succeeds.
                             _Communicator.ReBind(new System.Net.IPEndPoint(selectedAdapter.IP, _Communicator.artnet_port));
-                            if (_Communicator.BindPoint.Port == 0)
-                                Error.MessageBox("ArtNet and Alternate UDP ports unavailable");
                         }
+                        if (_Communicator.BindPoint.Port == 0)
+                            Error.MessageBox("ArtNet and Alternate UDP ports unavailable");
                     }
-                    // Poll on initial port bind
-                    else
+                    // Poll on the port that was bound, the standard or the alternate one
+                    if (_Communicator.BindPoint.Port != 0)
                     {
                         // With unicast poll on, no broadcast poll is sent here.
                         if (!unicastPollToolStripMenuItem.Checked)

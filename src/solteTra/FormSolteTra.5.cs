@@ -188,9 +188,9 @@ namespace solteTra
                             newSettings.MagicNumber1 = (ArtNetPacketSettingsNew.MagicNumbersMAX)[0];
                             newSettings.MagicNumber2 = (ArtNetPacketSettingsNew.MagicNumbersMAX)[1];
 
-                            // && binds tighter than ||, so when OldFirmware() is false the packet
-                            // is broadcast even if the broadcast menu item is unchecked.
-                            if (settingsBroadcastToolStripMenuItem.Checked && (listViewDevices.Items.Count == 1) || (!OldFirmware()))
+                            // Broadcast only when settings broadcast is checked and either this is
+                            // the only listed box or OldFirmware() is false.
+                            if (settingsBroadcastToolStripMenuItem.Checked && ((listViewDevices.Items.Count == 1) || (!OldFirmware())))
                             {
                                 _Communicator.EnqueuePacket(newSettings, new IPEndPoint(IPAddress.Parse("255.255.255.255"), (Int32)_SelectedDevice.Properties.Port)); // Sends Company ID to every device
                             }
@@ -220,11 +220,10 @@ namespace solteTra
                             newSettings.SubnetMask = ipConfigControl1.SubnetMask;
                             newSettings.Gateway = ipConfigControl1.DefaultGateway;
 
-                            // As above, && binds before ||, so a false OldFirmware() alone is
-                            // enough to make this a broadcast.
+                            // As above, broadcast only when settings broadcast is checked.
                             if (settingsBroadcastToolStripMenuItem.Checked &&
-                                (listViewDevices.Items.Count == 1) ||
-                                (!OldFirmware()))
+                                ((listViewDevices.Items.Count == 1) ||
+                                (!OldFirmware())))
                             {
                                 _Communicator.EnqueuePacket(newSettings, new IPEndPoint(IPAddress.Parse("255.255.255.255"), (Int32)_SelectedDevice.Properties.Port)); // Sends Company ID to every device
                             }
@@ -569,6 +568,7 @@ namespace solteTra
                         UpdateSelectedDevice(null);
                         // ShowDialog blocks this handler until the transfer window is closed.
                         tftpUpdate.ShowDialog();
+                        tftpUpdate.Dispose();
 
                         
                     }

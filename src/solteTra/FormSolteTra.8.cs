@@ -416,138 +416,151 @@ namespace solteTra
 
 						// false overwrites an existing file instead of appending to it.
 						System.IO.StreamWriter File = new System.IO.StreamWriter(SaveFileDialogSYVALORChannelDMXFile.FileName, false);
-						// The "---" line and the Manufacturer and Device lines must come before
-						// every other key; the loader ignores keys until all three are seen.
-						File.WriteLine("# SolnoNex device configuration file");
-						File.WriteLine("---");
-						File.WriteLine();
-						// This value must equal the one loadConfigurationToolStripMenuItem1_Click
-						// tests with checkKeyValue, or the saved file is reported as bad.
-						File.WriteLine(makeKeyValuePair("Manufacturer", "SolnoNex", true));
-						// The device name is taken from labelDevice. A file only loads onto a
-						// device whose label is exactly this text.
-						File.WriteLine(makeKeyValuePair("Device", this.labelDevice.Text, true));
-						File.WriteLine();
-						File.WriteLine(makeKeyValuePair("ShortName", this.textBoxShortName.Text, true));
-						File.WriteLine(makeKeyValuePair("LongName", this.textBoxLongName.Text, true));
-						if (radioButtonCustomIP.Checked)
-							File.WriteLine(makeKeyValuePair("NetworkMode", "StaticIP", false));
-						else
-							File.WriteLine(makeKeyValuePair("NetworkMode", "DHCP", false));
-						File.WriteLine(makeKeyValuePair("IPAddress", ipConfigControl1.IP.ToString(), false));
-						File.WriteLine(makeKeyValuePair("Subnet", ipConfigControl1.SubnetMask.ToString(), false));
-						File.WriteLine(makeKeyValuePair("Gateway", ipConfigControl1.DefaultGateway.ToString(), false));
-						File.WriteLine(makeKeyValuePair("UnsolicitedIGMP", maskedTextBoxIGMPUnsolicitedPeriod.Text, false));
-						File.WriteLine(makeKeyValuePair("ArtNetBroadcastThreshold", this.universeConfiguration1.BroadcastThreshold.ToString(), false));
+						try
+						{
+							// The "---" line and the Manufacturer and Device lines must come before
+							// every other key; the loader ignores keys until all three are seen.
+							File.WriteLine("# SolnoNex device configuration file");
+							File.WriteLine("---");
+							File.WriteLine();
+							// This value must equal the one loadConfigurationToolStripMenuItem1_Click
+							// tests with checkKeyValue, or the saved file is reported as bad.
+							File.WriteLine(makeKeyValuePair("Manufacturer", "SolnoNex", true));
+							// The device name is taken from labelDevice. A file only loads onto a
+							// device whose label is exactly this text.
+							File.WriteLine(makeKeyValuePair("Device", this.labelDevice.Text, true));
+							File.WriteLine();
+							File.WriteLine(makeKeyValuePair("ShortName", this.textBoxShortName.Text, true));
+							File.WriteLine(makeKeyValuePair("LongName", this.textBoxLongName.Text, true));
+							if (radioButtonCustomIP.Checked)
+								File.WriteLine(makeKeyValuePair("NetworkMode", "StaticIP", false));
+							else
+								File.WriteLine(makeKeyValuePair("NetworkMode", "DHCP", false));
+							File.WriteLine(makeKeyValuePair("IPAddress", ipConfigControl1.IP.ToString(), false));
+							File.WriteLine(makeKeyValuePair("Subnet", ipConfigControl1.SubnetMask.ToString(), false));
+							File.WriteLine(makeKeyValuePair("Gateway", ipConfigControl1.DefaultGateway.ToString(), false));
+							File.WriteLine(makeKeyValuePair("UnsolicitedIGMP", maskedTextBoxIGMPUnsolicitedPeriod.Text, false));
+							File.WriteLine(makeKeyValuePair("ArtNetBroadcastThreshold", this.universeConfiguration1.BroadcastThreshold.ToString(), false));
 
-						// Port sections are written only up to NumPorts, so a file from a 2-port
-						// device has no PortC_ or PortD_ keys.
-						if (_SelectedDevice.Properties.NumPorts > 0)
-						{
-							File.WriteLine();
-							savePortConfiguration(File, "PortA_", this.universeConfiguration1);
-						}
-						if (_SelectedDevice.Properties.NumPorts > 1)
-						{
-							File.WriteLine();
-							savePortConfiguration(File, "PortB_", this.universeConfiguration2);
-						}
-						if (_SelectedDevice.Properties.NumPorts > 2)
-						{
-							File.WriteLine();
-							savePortConfiguration(File, "PortC_", this.universeConfiguration3);
-						}
-						if (_SelectedDevice.Properties.NumPorts > 3)
-						{
-							File.WriteLine();
-							savePortConfiguration(File, "PortD_", this.universeConfiguration4);
-						}
-
-						//----- Settings:
-						if (this.labelDevice.Text == "LeDMX4 PRO" ||
-							this.labelDevice.Text == "LeDMX4 MAX" ||
-							this.labelDevice.Text == "LeDMX2 MAX")
-						{
-							File.WriteLine();
-							File.WriteLine(makeKeyValuePair("Settings_AsyncUpdateRate", this.customSilderUpdateRate.DisplayValue.ToString(), false));
-							File.WriteLine(makeKeyValuePair("Settings_MasterLevel", this.customSilderMasterLevel.DisplayValue.ToString(), false));
-							File.WriteLine(makeKeyValuePair("Settings_AltMasterLevel", this.customSilderMasterLevelAlt.DisplayValue.ToString(), false));
-							File.WriteLine(makeKeyValuePair("Settings_AltMappingPriorityThreshold", maskedTextBoxAltPriority.Text, false));
-							File.WriteLine();
-							savePixelPortConfiguration(File, "Port1_", this.leDMXPortConfiguration1);
-							File.WriteLine();
-							savePixelPortConfiguration(File, "Port2_", this.leDMXPortConfiguration2);
-
-							if (this.labelDevice.Text != "LeDMX2 MAX")
+							// Port sections are written only up to NumPorts, so a file from a 2-port
+							// device has no PortC_ or PortD_ keys.
+							if (_SelectedDevice.Properties.NumPorts > 0)
 							{
 								File.WriteLine();
-								savePixelPortConfiguration(File, "Port3_", this.leDMXPortConfiguration3);
-								File.WriteLine();
-								savePixelPortConfiguration(File, "Port4_", this.leDMXPortConfiguration4);
+								savePortConfiguration(File, "PortA_", this.universeConfiguration1);
 							}
-						}
-						// ---- Recorder 
-						if (this.labelDevice.Text != "syvaLor1 PRO")
-						{
+							if (_SelectedDevice.Properties.NumPorts > 1)
+							{
+								File.WriteLine();
+								savePortConfiguration(File, "PortB_", this.universeConfiguration2);
+							}
+							if (_SelectedDevice.Properties.NumPorts > 2)
+							{
+								File.WriteLine();
+								savePortConfiguration(File, "PortC_", this.universeConfiguration3);
+							}
+							if (_SelectedDevice.Properties.NumPorts > 3)
+							{
+								File.WriteLine();
+								savePortConfiguration(File, "PortD_", this.universeConfiguration4);
+							}
 
+							//----- Settings:
+							if (this.labelDevice.Text == "LeDMX4 PRO" ||
+								this.labelDevice.Text == "LeDMX4 MAX" ||
+								this.labelDevice.Text == "LeDMX2 MAX")
+							{
+								File.WriteLine();
+								File.WriteLine(makeKeyValuePair("Settings_AsyncUpdateRate", this.customSilderUpdateRate.DisplayValue.ToString(), false));
+								File.WriteLine(makeKeyValuePair("Settings_MasterLevel", this.customSilderMasterLevel.DisplayValue.ToString(), false));
+								File.WriteLine(makeKeyValuePair("Settings_AltMasterLevel", this.customSilderMasterLevelAlt.DisplayValue.ToString(), false));
+								File.WriteLine(makeKeyValuePair("Settings_AltMappingPriorityThreshold", maskedTextBoxAltPriority.Text, false));
+								File.WriteLine();
+								savePixelPortConfiguration(File, "Port1_", this.leDMXPortConfiguration1);
+								File.WriteLine();
+								savePixelPortConfiguration(File, "Port2_", this.leDMXPortConfiguration2);
+
+								if (this.labelDevice.Text != "LeDMX2 MAX")
+								{
+									File.WriteLine();
+									savePixelPortConfiguration(File, "Port3_", this.leDMXPortConfiguration3);
+									File.WriteLine();
+									savePixelPortConfiguration(File, "Port4_", this.leDMXPortConfiguration4);
+								}
+							}
+							// ---- Recorder 
+							if (this.labelDevice.Text != "syvaLor1 PRO")
+							{
+
+								File.WriteLine();
+								File.WriteLine(makeKeyValuePair("Recorder_PlaybackEnable", TrueFalseString(this.checkBoxPlaybackEnable.Checked), false));
+								File.WriteLine(makeKeyValuePair("Recorder_RecordEnable", TrueFalseString(this.checkBoxRecorderEnable.Checked), false));
+								File.WriteLine(makeKeyValuePair("Recorder_PlaybackMerge", TrueFalseString(this.checkBoxPlaybackMerge.Checked), false));
+								File.WriteLine(makeKeyValuePair("Recorder_RecordMonitor", TrueFalseString(this.checkBoxRecordMonitor.Checked), false));
+								File.WriteLine(makeKeyValuePair("Recorder_NetworkPlayback", TrueFalseString(this.checkBoxMulticastOutput.Checked), false));
+								File.WriteLine(makeKeyValuePair("Show_Show255AfterStop", TrueFalseString(this.checkBoxBlackoutShowAfterStop.Checked), false));
+								File.WriteLine(makeKeyValuePair("Show_HoldLastScene", TrueFalseString(this.checkBoxHoldLastScene.Checked), false));
+								File.WriteLine(makeKeyValuePair("Show_LastShowRecall", TrueFalseString(this.checkBoxLastShowRecall.Checked), false));
+
+								File.WriteLine(makeKeyValuePair("TFTP_ReadAccess", TrueFalseString(this.checkBoxTFTPReadAccess.Checked), false));
+								File.WriteLine(makeKeyValuePair("TFTP_WriteAccess", TrueFalseString(this.checkBoxTFTPWriteAccess.Checked), false));
+								File.WriteLine(makeKeyValuePair("TFTP_ClientIP", System.Net.IPAddress.Parse(this.textBoxTFTPClientAddress.Text).ToString(), false));
+
+								File.WriteLine(makeKeyValuePair("Time_NTPServerIP", System.Net.IPAddress.Parse(this.textBoxNTPServerIP.Text).ToString(), false));
+								File.WriteLine(makeKeyValuePair("Time_NTPPollInterval", maskedTextBoxNTPPollInterval.Text, false));
+
+								// The time zone is quoted because it is free text taken from the combo
+								// box.
+								File.WriteLine(makeKeyValuePair("Time_TimeZone", comboBoxTimeZone.Text, true));
+								File.WriteLine(makeKeyValuePair("Time_USDateFormat", TrueFalseString(this.checkBoxUSDate.Checked), false));
+								File.WriteLine(makeKeyValuePair("Time_CRONWait", TrueFalseString(this.checkBoxCRONWait.Checked), false));
+
+								File.WriteLine(makeKeyValuePair("Time_DSTEnable", TrueFalseString(checkBoxDSTEnabled.Checked), false));
+								File.WriteLine(makeKeyValuePair("Time_DSTSpecifiedDay", TrueFalseString(radioButtonSpecifiedDate.Checked), false));
+								File.WriteLine(makeKeyValuePair("Time_DSTBeginMonth", comboBoxDSTBeginMonth.Text, false));
+								File.WriteLine(makeKeyValuePair("Time_DSTBeginDay", maskedTextBoxDSTBeginDay.Text, false));
+								File.WriteLine(makeKeyValuePair("Time_DSTBeginWeekNumber", comboBoxDSTBeginWeekDayNumber.Text, false));
+								File.WriteLine(makeKeyValuePair("Time_DSTBeginWeekDay", comboBoxDSTBeginWeekDay.Text, false));
+								File.WriteLine(makeKeyValuePair("Time_DSTBeginHour", maskedTextBoxDSTBeginHour.Text, false));
+
+								File.WriteLine(makeKeyValuePair("Time_DSTEndMonth", comboBoxDSTEndMonth.Text, false));
+								File.WriteLine(makeKeyValuePair("Time_DSTEndDay", maskedTextBoxDSTEndDay.Text, false));
+								File.WriteLine(makeKeyValuePair("Time_DSTEndWeekNumber", comboBoxDSTEndWeekDayNumber.Text, false));
+								File.WriteLine(makeKeyValuePair("Time_DSTEndWeekDay", comboBoxDSTEndWeekDay.Text, false));
+								File.WriteLine(makeKeyValuePair("Time_DSTEndHour", maskedTextBoxDSTEndHour.Text, false));
+
+								File.WriteLine(makeKeyValuePair("Triggering_eDMXTrigger", TrueFalseString(checkBoxPlaybackExternalTrigger.Checked), false));
+								File.WriteLine(makeKeyValuePair("Triggering_UpDownGo", TrueFalseString(checkBoxTriggerUpDown.Checked), false));
+								File.WriteLine(makeKeyValuePair("Triggering_eDMXControl", TrueFalseString(checkBoxSYVALORControlExternalTrigger.Checked), false));
+								File.WriteLine(makeKeyValuePair("Triggering_SkipScript", TrueFalseString(checkBoxSkipScript.Checked), false));
+
+								File.WriteLine(makeKeyValuePair("Triggering_PlaybackTriggerUniverseEnable", TrueFalseString(checkBoxPlaybackTriggerUniverse.Checked), false));
+								File.WriteLine(makeKeyValuePair("Triggering_PlaybackTriggerUniverse", (this.universeInputPlaybackTriggerUniverse.DMXUniverse + 1).ToString(), false));
+								File.WriteLine(makeKeyValuePair("Triggering_PlaybackGroup", maskedTextBoxPlaybackGroup.Text, false));
+								File.WriteLine(makeKeyValuePair("Triggering_PlaybackMasterLevelEnable", TrueFalseString(checkBoxPlaybackUniverseMasterLevel.Checked), false));
+								File.WriteLine(makeKeyValuePair("Triggering_PlaybackMasterLevelChannel", maskedTextBoxMasterLevelChannel.Text, false));
+
+								File.WriteLine(makeKeyValuePair("Triggering_ShowRunUntilComplete", TrueFalseString(checkBoxShowComplete.Checked), false));
+
+								File.WriteLine(makeKeyValuePair("Triggering_BroadcastTriggers", TrueFalseString(checkBoxExternalTriggerBroadcast.Checked), false));
+								File.WriteLine(makeKeyValuePair("Triggering_RecordTriggerUniverseEnable", TrueFalseString(checkBoxRecordTriggerUniverseChannel.Checked), false));
+								File.WriteLine(makeKeyValuePair("Triggering_RecordTriggerUniverse", (this.universeInputTriggerUniverse.DMXUniverse + 1).ToString(), false));
+								File.WriteLine(makeKeyValuePair("Triggering_RecordTriggerChannel", maskedTextBoxTriggerChannel.Text, false));
+							}
 							File.WriteLine();
-							File.WriteLine(makeKeyValuePair("Recorder_PlaybackEnable", TrueFalseString(this.checkBoxPlaybackEnable.Checked), false));
-							File.WriteLine(makeKeyValuePair("Recorder_RecordEnable", TrueFalseString(this.checkBoxRecorderEnable.Checked), false));
-							File.WriteLine(makeKeyValuePair("Recorder_PlaybackMerge", TrueFalseString(this.checkBoxPlaybackMerge.Checked), false));
-							File.WriteLine(makeKeyValuePair("Recorder_RecordMonitor", TrueFalseString(this.checkBoxRecordMonitor.Checked), false));
-							File.WriteLine(makeKeyValuePair("Recorder_NetworkPlayback", TrueFalseString(this.checkBoxMulticastOutput.Checked), false));
-							File.WriteLine(makeKeyValuePair("Show_Show255AfterStop", TrueFalseString(this.checkBoxBlackoutShowAfterStop.Checked), false));
-							File.WriteLine(makeKeyValuePair("Show_HoldLastScene", TrueFalseString(this.checkBoxHoldLastScene.Checked), false));
-							File.WriteLine(makeKeyValuePair("Show_LastShowRecall", TrueFalseString(this.checkBoxLastShowRecall.Checked), false));
-
-							File.WriteLine(makeKeyValuePair("TFTP_ReadAccess", TrueFalseString(this.checkBoxTFTPReadAccess.Checked), false));
-							File.WriteLine(makeKeyValuePair("TFTP_WriteAccess", TrueFalseString(this.checkBoxTFTPWriteAccess.Checked), false));
-							File.WriteLine(makeKeyValuePair("TFTP_ClientIP", System.Net.IPAddress.Parse(this.textBoxTFTPClientAddress.Text).ToString(), false));
-
-							File.WriteLine(makeKeyValuePair("Time_NTPServerIP", System.Net.IPAddress.Parse(this.textBoxNTPServerIP.Text).ToString(), false));
-							File.WriteLine(makeKeyValuePair("Time_NTPPollInterval", maskedTextBoxNTPPollInterval.Text, false));
-
-							// The time zone is quoted because it is free text taken from the combo
-							// box.
-							File.WriteLine(makeKeyValuePair("Time_TimeZone", comboBoxTimeZone.Text, true));
-							File.WriteLine(makeKeyValuePair("Time_USDateFormat", TrueFalseString(this.checkBoxUSDate.Checked), false));
-							File.WriteLine(makeKeyValuePair("Time_CRONWait", TrueFalseString(this.checkBoxCRONWait.Checked), false));
-
-							File.WriteLine(makeKeyValuePair("Time_DSTEnable", TrueFalseString(checkBoxDSTEnabled.Checked), false));
-							File.WriteLine(makeKeyValuePair("Time_DSTSpecifiedDay", TrueFalseString(radioButtonSpecifiedDate.Checked), false));
-							File.WriteLine(makeKeyValuePair("Time_DSTBeginMonth", comboBoxDSTBeginMonth.Text, false));
-							File.WriteLine(makeKeyValuePair("Time_DSTBeginDay", maskedTextBoxDSTBeginDay.Text, false));
-							File.WriteLine(makeKeyValuePair("Time_DSTBeginWeekNumber", comboBoxDSTBeginWeekDayNumber.Text, false));
-							File.WriteLine(makeKeyValuePair("Time_DSTBeginWeekDay", comboBoxDSTBeginWeekDay.Text, false));
-							File.WriteLine(makeKeyValuePair("Time_DSTBeginHour", maskedTextBoxDSTBeginHour.Text, false));
-
-							File.WriteLine(makeKeyValuePair("Time_DSTEndMonth", comboBoxDSTEndMonth.Text, false));
-							File.WriteLine(makeKeyValuePair("Time_DSTEndDay", maskedTextBoxDSTEndDay.Text, false));
-							File.WriteLine(makeKeyValuePair("Time_DSTEndWeekNumber", comboBoxDSTEndWeekDayNumber.Text, false));
-							File.WriteLine(makeKeyValuePair("Time_DSTEndWeekDay", comboBoxDSTEndWeekDay.Text, false));
-							File.WriteLine(makeKeyValuePair("Time_DSTEndHour", maskedTextBoxDSTEndHour.Text, false));
-
-							File.WriteLine(makeKeyValuePair("Triggering_eDMXTrigger", TrueFalseString(checkBoxPlaybackExternalTrigger.Checked), false));
-							File.WriteLine(makeKeyValuePair("Triggering_UpDownGo", TrueFalseString(checkBoxTriggerUpDown.Checked), false));
-							File.WriteLine(makeKeyValuePair("Triggering_eDMXControl", TrueFalseString(checkBoxSYVALORControlExternalTrigger.Checked), false));
-							File.WriteLine(makeKeyValuePair("Triggering_SkipScript", TrueFalseString(checkBoxSkipScript.Checked), false));
-
-							File.WriteLine(makeKeyValuePair("Triggering_PlaybackTriggerUniverseEnable", TrueFalseString(checkBoxPlaybackTriggerUniverse.Checked), false));
-							File.WriteLine(makeKeyValuePair("Triggering_PlaybackTriggerUniverse", (this.universeInputPlaybackTriggerUniverse.DMXUniverse + 1).ToString(), false));
-							File.WriteLine(makeKeyValuePair("Triggering_PlaybackGroup", maskedTextBoxPlaybackGroup.Text, false));
-							File.WriteLine(makeKeyValuePair("Triggering_PlaybackMasterLevelEnable", TrueFalseString(checkBoxPlaybackUniverseMasterLevel.Checked), false));
-							File.WriteLine(makeKeyValuePair("Triggering_PlaybackMasterLevelChannel", maskedTextBoxMasterLevelChannel.Text, false));
-
-							File.WriteLine(makeKeyValuePair("Triggering_ShowRunUntilComplete", TrueFalseString(checkBoxShowComplete.Checked), false));
-
-							File.WriteLine(makeKeyValuePair("Triggering_BroadcastTriggers", TrueFalseString(checkBoxExternalTriggerBroadcast.Checked), false));
-							File.WriteLine(makeKeyValuePair("Triggering_RecordTriggerUniverseEnable", TrueFalseString(checkBoxRecordTriggerUniverseChannel.Checked), false));
-							File.WriteLine(makeKeyValuePair("Triggering_RecordTriggerUniverse", (this.universeInputTriggerUniverse.DMXUniverse + 1).ToString(), false));
-							File.WriteLine(makeKeyValuePair("Triggering_RecordTriggerChannel", maskedTextBoxTriggerChannel.Text, false));
+							File.WriteLine("# Configuration end");
 						}
-						File.WriteLine();
-						File.WriteLine("# Configuration end");
-						File.Close();
+						catch (FormatException)
+						{
+							// An address box that holds no valid address leaves no half-written file behind.
+							File.Close();
+							System.IO.File.Delete(SaveFileDialogSYVALORChannelDMXFile.FileName);
+							Error.MessageBox("Configuration not saved: an IP address is not valid");
+						}
+						finally
+						{
+							File.Close();
+						}
 					}
 				}
 				else

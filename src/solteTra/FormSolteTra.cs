@@ -468,13 +468,13 @@ namespace solteTra
 					groupBoxUDPPort.BackColor = Color.OrangeRed;
 
 					_Communicator.ReBind(new IPEndPoint(NetworkAdapter.IP, _Communicator.artnet_port));
+				}
 
-					// If this check fails as well, the form still finishes building with an
-					// unbound communicator, and the user only sees the message box.
-					if (_Communicator.BindPoint.Port == 0)
-					{
-						Error.MessageBox("ArtNet and Alternate UDP ports unavailable");
-					}
+				// If the bind still failed, the form still finishes building with an unbound
+				// communicator, and the user only sees the message box.
+				if (_Communicator.BindPoint.Port == 0)
+				{
+					Error.MessageBox("ArtNet and Alternate UDP ports unavailable");
 				}
 
 				// When unicast polling is enabled, no poll is sent here, and discovery waits for a

@@ -315,6 +315,17 @@ namespace solteTra.Tests
             Start(() => Control<ToolStripMenuItem>("loadConfigurationToolStripMenuItem1").PerformClick());
             Answer(DialogResult.OK, file);
             Assert.Contains("does not match selected hardware", Answer(DialogResult.OK));
+
+            // A TFTP client box that holds no address stops the save, leaving no half-written file.
+            var tftpClient = Control<TextBox>("textBoxTFTPClientAddress");
+            string address = Ui(() => tftpClient.Text);
+            Ui(() => tftpClient.Text = "");
+            File.Delete(file);
+            Start(() => Control<ToolStripMenuItem>("saveConfigurationToolStripMenuItem").PerformClick());
+            Answer(DialogResult.OK, file);
+            Assert.Contains("Configuration not saved", Answer(DialogResult.OK, messageBox: true));
+            Assert.False(File.Exists(file));
+            Ui(() => tftpClient.Text = address);
         }
 
         [Fact]
