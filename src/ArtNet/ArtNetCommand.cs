@@ -105,8 +105,9 @@ namespace ArtNet
             // Null Data throws.
             Byte[] pData = Encoding.UTF8.GetBytes(this._Data);
             Boolean sendText = (pData.Length > 0) && (pData.Length < 512);
-            Bytes.Add(Convert.ToByte(((sendText ? this._Length + 1 : 0) >> 8)));
-            Bytes.Add(Convert.ToByte(((sendText ? this._Length + 1 : 0) & 0xFF)));
+            Int32 sentLength = sendText ? this._Length + 1 : 0;
+            Bytes.Add(Convert.ToByte((sentLength >> 8)));
+            Bytes.Add(Convert.ToByte((sentLength & 0xFF)));
 
             if (sendText)
             {

@@ -143,19 +143,15 @@ namespace solteTra
                 if (PacketDmx.Universe == universeSelectorRX.Universe)
                 {
 
-                    //Add to rate counter
+                    // Holds the lock while counting, replacing the source's packet and merging, so
+                    // they see one consistent set of packets. The window is updated after the lock
+                    // is left, since the window's thread takes the same lock.
                     lock (_ReceivedPackets)
                     {
+                        //Add to rate counter
                         if ((_ReceivedPackets.Values.Count > 0) && (new List<ArtNetPacketDMX>(_ReceivedPackets.Values)[0].Source.Equals(PacketDmx.Source)))
                             _ReceiveRateCounter++;
-                    }
 
-
-                    // Holds the lock while replacing the source's packet and merging, so the merge
-                    // sees one consistent set of packets. The window is updated after the lock is
-                    // left, since the window's thread takes the same lock.
-                    lock (_ReceivedPackets)
-                    {
                         if (_ReceivedPackets.ContainsKey(Packet.Source))
                         {
                             //Update with new data;
