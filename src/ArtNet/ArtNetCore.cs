@@ -100,20 +100,3 @@ namespace ArtNet
         AtcFlush
     }
 }
-
-namespace RDM
-{
-	public enum RDMNACKReason
-	{
-		Unknown_PID,
-		Format_Error,
-		Hardware_Fault,
-		Proxy_Reject,
-		Write_Protect,
-		Unsupported_Command_Class,
-		Data_Out_Of_Range,
-		Buffer_Full,
-		Packet_Size_Unsupported,
-        Sub_Device_Out_Of_Range
-    }
-}

@@ -88,7 +88,7 @@ namespace RDM
                 UInt16 PID = _ParameterData == null ? (UInt16)0 : (UInt16)_ParameterData.ParameterID;
                 Bytes.Add(Convert.ToByte(PID >> 8));
                 Bytes.Add(Convert.ToByte(PID & 0xFF));
-                Bytes.Add(Convert.ToByte(_ParameterDataLength));
+                Bytes.Add(_ParameterDataLength);
                 if (_ParameterData != null)
                     Bytes.AddRange(_ParameterData.Bytes);
 

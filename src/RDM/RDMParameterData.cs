@@ -151,8 +151,7 @@ namespace RDM
         /// </summary>
         public SoftwareVersionLabelParameterData(List<Byte> Bytes)
         {
-            String Label = Encoding.ASCII.GetString(Bytes.ToArray<Byte>());
-            _Label = Label;
+            _Label = Encoding.ASCII.GetString(Bytes.ToArray<Byte>());
         }
 
         public ReadOnlyCollection<byte> Bytes
@@ -216,7 +215,7 @@ namespace RDM
             _ProductCategory = Convert.ToUInt16((Bytes[4] << 8) + Bytes[5]);
             // Each byte is cast to UInt32 before shifting so the top byte can reach bit 31 without
             // overflowing a signed int.
-            _SoftwareVersionID = Convert.ToUInt32(((UInt32)Bytes[6] << 24) + ((UInt32)Bytes[7] << 16) + ((UInt32)Bytes[8] << 8) + Bytes[9]);
+            _SoftwareVersionID = ((UInt32)Bytes[6] << 24) + ((UInt32)Bytes[7] << 16) + ((UInt32)Bytes[8] << 8) + Bytes[9];
             _DMX512Footprint = Convert.ToUInt16((Bytes[10] << 8) + Bytes[11]);
             _DMX512Personality = Convert.ToUInt16((Bytes[12] << 8) + Bytes[13]);
             _DMX512StartAddress = Convert.ToUInt16((Bytes[14] << 8) + Bytes[15]);
@@ -280,8 +279,7 @@ namespace RDM
         /// </summary>
         public NACKParameterData(List<Byte> Bytes, RDMParameterIDEnum ParameterID)
         {
-            UInt16 r = Convert.ToUInt16((Bytes[0] << 8) + Bytes[1]);
-            _Reason = (RDMNACKReason)r;
+            _Reason = (RDMNACKReason)Convert.ToUInt16((Bytes[0] << 8) + Bytes[1]);
             _ParameterID = ParameterID;
         }
     }
@@ -313,9 +311,9 @@ namespace RDM
             int n = 0;
             // Accepts data with or without the 0xCC start code. n always ends up pointing at the
             // message length byte.
-            if (Bytes[n] == 204)         // StartCode
+            if (Bytes[n] == _StartCode)
                 n = 2;      // Real RDM packets are prefixed with a SC of 0xcc
-            else if (Bytes[n] == 1)     // SubStartCode
+            else if (Bytes[n] == _SubStartCode)
                 n = 1;
             else
                 throw new InvalidOperationException("Invalid Packet");
@@ -343,16 +341,16 @@ namespace RDM
             RDMParameterIDEnum ParameterID = (RDMParameterIDEnum)((Bytes[n++] << 8) | Bytes[n++]);
             _ParameterDataLength = Bytes[n++];
 
-            List<Byte> nBytes = new List<Byte>();
+            List<Byte> DataBytes = new List<Byte>();
             // The data is the PDL bytes after the header; the checksum follows it.
             for (int i = n; i < n + _ParameterDataLength && i < Bytes.Length; i++)
             {
-                nBytes.Add(Bytes[i]);
+                DataBytes.Add(Bytes[i]);
             }
 
             if (ResponseType == RDMResponseTypeEnum.Response_Type_NACK_Reason)
             {
-                _ParameterData = new NACKParameterData(nBytes, ParameterID);
+                _ParameterData = new NACKParameterData(DataBytes, ParameterID);
             }
             else if (ResponseType != RDMResponseTypeEnum.Not_RDM_Response)
             {
@@ -361,16 +359,16 @@ namespace RDM
                 switch(ParameterID)
                 {
                     case RDMParameterIDEnum.Device_Info:
-                        _ParameterData = new DeviceInfoParameterData(nBytes);
+                        _ParameterData = new DeviceInfoParameterData(DataBytes);
                         break;
                     case RDMParameterIDEnum.Proxied_Device_Count:
-                        _ParameterData = new ProxiedDeviceCountParameterData(nBytes);
+                        _ParameterData = new ProxiedDeviceCountParameterData(DataBytes);
                         break;
                     case RDMParameterIDEnum.Proxied_Devices:
-                        _ParameterData = new ProxiedDevicesParameterData(nBytes);
+                        _ParameterData = new ProxiedDevicesParameterData(DataBytes);
                         break;
                     case RDMParameterIDEnum.Software_Version_Label:
-                        _ParameterData = new SoftwareVersionLabelParameterData(nBytes);
+                        _ParameterData = new SoftwareVersionLabelParameterData(DataBytes);
                         break;
                 }
             }
