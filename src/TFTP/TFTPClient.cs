@@ -25,7 +25,7 @@ namespace TFTP
                 }
                 else if (_State == TFTPState.Put)
                 {
-                    return ((float)_FileReader.BaseStream.Position / (float)_FileReader.BaseStream.Length) * 100;
+                    return ((float)_FileReader.BaseStream.Position / _FileReader.BaseStream.Length) * 100;
                 }
                 else
                 {
@@ -187,7 +187,7 @@ namespace TFTP
                         else
                         {
                             _FileWriter.Write(DataPacket.Data);
-                            SendPacket(new TFTPAcknowledgePacket(Convert.ToUInt16(DataPacket.BlockNumber)), parentEndPoint);
+                            SendPacket(new TFTPAcknowledgePacket(DataPacket.BlockNumber), parentEndPoint);
                             if (DataPacket.Data.Length < 512)
                             {
                                 _State = TFTPState.Get_Finished;

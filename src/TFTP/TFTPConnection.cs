@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Net;
 using System.Net.Sockets;
+using System.IO;
 
 namespace TFTP
 {
@@ -33,6 +34,17 @@ namespace TFTP
             _LastSentPacketTime = DateTime.Now;
             _UDPClient.BeginReceive(ConnectionReceive_Callback, this);
             _IsOpen = true;
+        }
+
+        protected static string GetLocalPath(DirectoryInfo WorkingDirectory, string FileName)
+        {
+            string BasePath = Path.GetFullPath(WorkingDirectory.FullName).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            string FullPath = Path.GetFullPath(BasePath + FileName);
+            if (!FullPath.StartsWith(BasePath, StringComparison.OrdinalIgnoreCase))
+            {
+                throw new UnauthorizedAccessException("File name is outside the working directory");
+            }
+            return FullPath;
         }
 
         /// <summary>

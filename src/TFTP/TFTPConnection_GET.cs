@@ -47,17 +47,6 @@ namespace TFTP
             return Block;
         }
 
-        private static string GetLocalPath(DirectoryInfo WorkingDirectory, string FileName)
-        {
-            string BasePath = Path.GetFullPath(WorkingDirectory.FullName).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
-            string FullPath = Path.GetFullPath(BasePath + FileName);
-            if (!FullPath.StartsWith(BasePath, StringComparison.OrdinalIgnoreCase))
-            {
-                throw new UnauthorizedAccessException("File name is outside the working directory");
-            }
-            return FullPath;
-        }
-
         public override void Close()
         {
             _TimeoutTimer.Dispose();

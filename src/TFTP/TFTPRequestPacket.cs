@@ -46,7 +46,7 @@ namespace TFTP
         protected TFTPRequestPacket(byte[] Bytes, TFTPOpCode OpCode)
             : base(OpCode)
         {
-            string[] Keywords = System.Text.Encoding.ASCII.GetString(Bytes, 2, Bytes.Length - 2).Split('\0');
+            string[] Keywords = Encoding.ASCII.GetString(Bytes, 2, Bytes.Length - 2).Split('\0');
             _FileName = Keywords[0];
             _Mode = (TFTPMode)Enum.Parse(_Mode.GetType(), Keywords[1], true);
         }

@@ -39,7 +39,7 @@ namespace TFTP
             this.Name = "TFTPUpdate";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Firmware Update Progress";
-            this.Load += new System.EventHandler(this.TFTPUpdate_Show);
+            this.Load += new System.EventHandler(this.TFTPUpdate_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

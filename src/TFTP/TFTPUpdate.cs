@@ -11,7 +11,7 @@ namespace TFTP
         /// These are Windows Forms timers, so their Tick handlers run on the UI thread and may
         /// touch the controls directly.
         /// </summary>
-        Timer _ProgressTimer;
+        Timer _BootloaderWaitTimer;
         Timer _FinishedTimer;
         Timer _TimeoutTimer;
 
@@ -20,7 +20,7 @@ namespace TFTP
         string _FileName;               // The '.enc' file
         IPEndPoint _DestIPEndPoint;
 
-        bool Finished;
+        bool _Finished;
 
         public string FileName
         {
@@ -39,9 +39,9 @@ namespace TFTP
             InitializeComponent();
             textBoxStatus.Text = "Waiting for device to enter boot loader mode";
 
-            _ProgressTimer = new Timer();
-            _ProgressTimer.Interval = 8000;
-            _ProgressTimer.Tick += new EventHandler(_ProgressTimer_Tick);
+            _BootloaderWaitTimer = new Timer();
+            _BootloaderWaitTimer.Interval = 8000;
+            _BootloaderWaitTimer.Tick += new EventHandler(_BootloaderWaitTimer_Tick);
 
             _FinishedTimer = new Timer();
             _FinishedTimer.Interval = 1000;
@@ -59,22 +59,22 @@ namespace TFTP
 
         private void ProgressUpdated(System.IAsyncResult Result)
         {
-            TFTPClient cli = (TFTPClient)Result.AsyncState;
+            TFTPClient Client = (TFTPClient)Result.AsyncState;
 
-            UpdateProgressBar(Convert.ToUInt16(cli.Progress));
+            UpdateProgressBar(Convert.ToUInt16(Client.Progress));
 
             // The bar keeps its default Maximum of 100, so Progress must stay between 0 and 100 or
             // setting Value fails.
-            if (cli.Progress == 100)
+            if (Client.Progress == 100)
             {
                 // Progress can report 100 more than once. The flag makes sure the finish timer is
                 // started only the first time.
-                if (!Finished)
+                if (!_Finished)
                 {
                     StartFinishTimer();
                 }
 
-                Finished = true;
+                _Finished = true;
             }
 
             RestartTimeoutTimer();
@@ -124,7 +124,7 @@ namespace TFTP
             }
         }
 
-        private void TFTPUpdate_Show(object sender, EventArgs e)
+        private void TFTPUpdate_Load(object sender, EventArgs e)
         {
             Show();
 
@@ -132,13 +132,13 @@ namespace TFTP
 
             // The upload starts one 8 s tick later, which gives the device time to enter its boot
             // loader.
-            _ProgressTimer.Start();
+            _BootloaderWaitTimer.Start();
         }
 
-        private void _ProgressTimer_Tick(object sender, EventArgs e)
+        private void _BootloaderWaitTimer_Tick(object sender, EventArgs e)
         {
             // Stopped first so the put is issued only once.
-            _ProgressTimer.Stop();
+            _BootloaderWaitTimer.Stop();
 
             textBoxStatus.Text = "Uploading firmware...";
 
