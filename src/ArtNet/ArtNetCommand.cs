@@ -6,12 +6,10 @@ namespace ArtNet
 {
     /// <summary>
     /// Defines an ArtNet Command Packet.
+    /// Command packet carrying a text string: OEM code at 12 and 13, length at 14 and 15, text from 16.
     /// </summary>
     public class ArtNetCommand : ArtNetPacket
     {
-        /// <summary>
-        /// Command packet carrying a text string: OEM code at 12 and 13, length at 14 and 15, text from 16.
-        /// </summary>
         private UInt16 _ProtocolVersion;
         private Byte _OemCodeHi;
         private Byte _OemCodeLo;

@@ -92,8 +92,8 @@ namespace ArtNet
             Bytes.Add(Convert.ToByte((((UInt16)this._OpCode) >> 8)));
             Bytes.Add(Convert.ToByte((this._ProtocolVersion >> 8)));
             Bytes.Add(Convert.ToByte((this._ProtocolVersion & 0xFF)));
-            Bytes.Add(Convert.ToByte(this._Sequence));
-            Bytes.Add(Convert.ToByte(this._Physical));
+            Bytes.Add(this._Sequence);
+            Bytes.Add(this._Physical);
             // Universe is written low byte first, and Length high byte first.
             Bytes.Add(Convert.ToByte((this._Universe & 0xFF)));
             Bytes.Add(Convert.ToByte((this._Universe >> 8)));

@@ -37,9 +37,6 @@ namespace ArtNet
         public ArtNetPacketDiagData(List<Byte> Data) : base(ArtNetPacketOpcode.DiagData)
         {
             _ProtocolVersion = 14;
-            _Filler1 = Filler1;
-            _Priority = Priority;
-            _LogIndex = LogIndex;
             _Data = Data;
         }
 
@@ -102,8 +99,8 @@ namespace ArtNet
             Bytes.Add(Convert.ToByte(ProtocolVersion >> 8));
             Bytes.Add(Convert.ToByte(ProtocolVersion & 0xFF));
 
-            Bytes.Add(Convert.ToByte(Filler1));
-            Bytes.Add(Convert.ToByte(Priority));
+            Bytes.Add(Filler1);
+            Bytes.Add(Priority);
             Bytes.Add(Convert.ToByte(LogIndex >> 8));
             Bytes.Add(Convert.ToByte(LogIndex & 0xFF));
             // The length is big-endian. For 300 data bytes this writes 0x01 then 0x2C.

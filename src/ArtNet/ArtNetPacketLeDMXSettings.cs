@@ -83,13 +83,13 @@ namespace ArtNet
             get => _MAC;
             set
             {
-                byte[] __MAC = new byte[6];
+                byte[] NewMAC = new byte[6];
                 for (int i = 0; i < 6 && i < value.Length; i++)
                 {
-                    __MAC[i] = value[i];
+                    NewMAC[i] = value[i];
                 }
 
-                _MAC = __MAC;
+                _MAC = NewMAC;
             }
         }
 
@@ -184,13 +184,13 @@ namespace ArtNet
             get => _Universe;
             set
             {
-                ushort[] __Universe = new ushort[16];
+                ushort[] NewUniverse = new ushort[16];
                 for (int i = 0; i < 16 && i < value.Length; i++)
                 {
-                    __Universe[i] = value[i];
+                    NewUniverse[i] = value[i];
                 }
 
-                _Universe = __Universe;
+                _Universe = NewUniverse;
             }
         }
 
@@ -199,13 +199,13 @@ namespace ArtNet
             get => _OutputType;
             set
             {
-                byte[] __outputTypes = new byte[16];
+                byte[] NewOutputType = new byte[16];
                 for (int i = 0; i < 16 && i < value.Length; i++)
                 {
-                    __outputTypes[i] = value[i];
+                    NewOutputType[i] = value[i];
                 }
 
-                _OutputType = __outputTypes;
+                _OutputType = NewOutputType;
             }
         }
 
@@ -214,13 +214,13 @@ namespace ArtNet
             get => _LengthPixels;
             set
             {
-                ushort[] __lengthPixels = new ushort[16];
+                ushort[] NewLengthPixels = new ushort[16];
                 for (int i = 0; i < 16 && i < value.Length; i++)
                 {
-                    __lengthPixels[i] = value[i];
+                    NewLengthPixels[i] = value[i];
                 }
 
-                _LengthPixels = __lengthPixels;
+                _LengthPixels = NewLengthPixels;
             }
         }
 
@@ -229,13 +229,13 @@ namespace ArtNet
             get => _GroupSize;
             set
             {
-                byte[] __groupSize = new byte[16];
+                byte[] NewGroupSize = new byte[16];
                 for (int i = 0; i < 16 && i < value.Length; i++)
                 {
-                    __groupSize[i] = value[i];
+                    NewGroupSize[i] = value[i];
                 }
 
-                _GroupSize = __groupSize;
+                _GroupSize = NewGroupSize;
             }
         }
 
@@ -244,13 +244,13 @@ namespace ArtNet
             get => _ColourOrder;
             set
             {
-                byte[] __colourOrder = new byte[16];
+                byte[] NewColourOrder = new byte[16];
                 for (int i = 0; i < 16 && i < value.Length; i++)
                 {
-                    __colourOrder[i] = value[i];
+                    NewColourOrder[i] = value[i];
                 }
 
-                _ColourOrder = __colourOrder;
+                _ColourOrder = NewColourOrder;
             }
         }
 
@@ -259,13 +259,13 @@ namespace ArtNet
             get => _StartUniverse;
             set
             {
-                ushort[] __startUniverse = new ushort[16];
+                ushort[] NewStartUniverse = new ushort[16];
                 for (int i = 0; i < 16 && i < value.Length; i++)
                 {
-                    __startUniverse[i] = value[i];
+                    NewStartUniverse[i] = value[i];
                 }
 
-                _StartUniverse = __startUniverse;
+                _StartUniverse = NewStartUniverse;
             }
         }
 
@@ -274,13 +274,13 @@ namespace ArtNet
             get => _StartChannel;
             set
             {
-                ushort[] __startChannel = new ushort[16];
+                ushort[] NewStartChannel = new ushort[16];
                 for (int i = 0; i < 16 && i < value.Length; i++)
                 {
-                    __startChannel[i] = value[i];
+                    NewStartChannel[i] = value[i];
                 }
 
-                _StartChannel = __startChannel;
+                _StartChannel = NewStartChannel;
             }
         }
 
@@ -289,13 +289,13 @@ namespace ArtNet
             get => _Reverse;
             set
             {
-                byte[] __reverse = new byte[16];
+                byte[] NewReverse = new byte[16];
                 for (int i = 0; i < 16 && i < value.Length; i++)
                 {
-                    __reverse[i] = value[i];
+                    NewReverse[i] = value[i];
                 }
 
-                _Reverse = __reverse;
+                _Reverse = NewReverse;
             }
         }
 
@@ -304,13 +304,13 @@ namespace ArtNet
             get => _ZigZag;
             set
             {
-                byte[] __zigzag = new byte[16];
+                byte[] NewZigZag = new byte[16];
                 for (int i = 0; i < 16 && i < value.Length; i++)
                 {
-                    __zigzag[i] = value[i];
+                    NewZigZag[i] = value[i];
                 }
 
-                _ZigZag = __zigzag;
+                _ZigZag = NewZigZag;
             }
         }
 
@@ -319,13 +319,13 @@ namespace ArtNet
             get => _NullPixels;
             set
             {
-                byte[] __nullPixels = new byte[16];
+                byte[] NewNullPixels = new byte[16];
                 for (int i = 0; i < 16 && i < value.Length; i++)
                 {
-                    __nullPixels[i] = value[i];
+                    NewNullPixels[i] = value[i];
                 }
 
-                _NullPixels = __nullPixels;
+                _NullPixels = NewNullPixels;
             }
         }
 

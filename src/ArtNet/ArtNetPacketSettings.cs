@@ -144,14 +144,14 @@ namespace ArtNet
             _ArtNetBroadcastThreshold = Bytes[49];
             // Only whole 10-byte blocks are counted, and trailing bytes beyond them are ignored.
             // For example, a 75-byte packet gives (75-50)/10 = 2 ports.
-            Int16 NumberPortSettings = Convert.ToInt16((Bytes.Length - 50) / 10);
+            Int16 NumberPortSettings = Convert.ToInt16((Bytes.Length - 50) / ArtnetPortSettings.SizeInBytes);
             _PortSettings = new ArtnetPortSettings[NumberPortSettings];
             for (int i = 0; i < NumberPortSettings; i++)
             {
                 _PortSettings[i] = new ArtnetPortSettings();
                 // Block i starts at 50 + 10*i. In order it holds the mode, the merge mode, then
                 // spacing, period, rate and universe, each as a big-endian UInt16.
-                int Skip = (i * 10);
+                int Skip = (i * ArtnetPortSettings.SizeInBytes);
                 _PortSettings[i].OperationMode = (OperationMode)Bytes[50 + Skip];
                 _PortSettings[i].MergeMode = Bytes[51 + Skip];
                 _PortSettings[i].DiscoveryPacketSpacing = Convert.ToUInt16(((Bytes[52 + Skip]) << 8) + (Bytes[53 + Skip]));

@@ -4,8 +4,8 @@ using System.Net.Sockets;
 namespace ArtNet
 {
     /// <summary>
-    /// Per-port settings record. SizeInBytes states a 10-byte form, but no serializer for it
-    /// appears in this class.
+    /// Per-port settings record. SizeInBytes is the size of one port's block in a settings
+    /// packet, which ArtNetPacketSettings reads and writes.
     /// </summary>
     public class ArtnetPortSettings
     {
