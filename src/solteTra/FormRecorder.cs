@@ -54,13 +54,13 @@ namespace solteTra
 						// Controls are only enabled for nodes whose MAC starts with this
 						// three-byte prefix and whose fourth byte is not 0, 16 or 40. Any other
 						// node leaves the groups disabled and shows no firmware warning.
-						if (this._SelectedDevice.Properties.MAC[0] == 0 && this._SelectedDevice.Properties.MAC[1] == 26 && (int)this._SelectedDevice.Properties.MAC[2] == 25 && this._SelectedDevice.Properties.MAC[3] != 0 && (int)this._SelectedDevice.Properties.MAC[3] != 16 && (int)this._SelectedDevice.Properties.MAC[3] != 40)
+						if (this._SelectedDevice.Properties.MAC[0] == 0 && this._SelectedDevice.Properties.MAC[1] == 26 && this._SelectedDevice.Properties.MAC[2] == 25 && this._SelectedDevice.Properties.MAC[3] != 0 && this._SelectedDevice.Properties.MAC[3] != 16 && this._SelectedDevice.Properties.MAC[3] != 40)
 						{
 							// The firmware word is read with its two bytes swapped before the
 							// compare, so 775 is 0x0307. For example, a raw 0x0703 becomes 0x0307
 							// = 775 and enables the controls, while a raw 0x0603 becomes 774 and
 							// shows the update warning instead.
-							if (((int)(this._SelectedDevice.Properties.FirmwareVersion & 255) << 8) + (int)(this._SelectedDevice.Properties.FirmwareVersion >> 8) >= 775)
+							if (((this._SelectedDevice.Properties.FirmwareVersion & 255) << 8) + (this._SelectedDevice.Properties.FirmwareVersion >> 8) >= 775)
 							{
 								this.GroupBoxEnable(true);
 							}
@@ -103,10 +103,10 @@ namespace solteTra
 			// The combo index equals the show number. Index 0 is "Master Script" in one list and
 			// "None" in the other, and there are 256 entries, so every index fits the byte casts
 			// used in the triggers.
-			for (int num = 1; num < 255; num++)
+			for (int Show = 1; Show < 255; Show++)
 			{
-				this.comboBoxShowNumber.Items.Add("Show " + num.ToString());
-				this.comboBoxNextShow.Items.Add("Show " + num.ToString());
+				this.comboBoxShowNumber.Items.Add("Show " + Show.ToString());
+				this.comboBoxNextShow.Items.Add("Show " + Show.ToString());
 			}
 			this.comboBoxShowNumber.Items.Add("Show 255 (Blackout)");
 			this.comboBoxNextShow.Items.Add("Show 255 (Blackout)");
@@ -126,12 +126,12 @@ namespace solteTra
 		public bool IsInSameSubnet(IPAddress IP, IPAddress SubnetMask, IPAddress CompareIP)
 		{
 			bool result = true;
-			byte[] addressBytes = IP.GetAddressBytes();
-			byte[] addressBytes2 = SubnetMask.GetAddressBytes();
-			byte[] addressBytes3 = CompareIP.GetAddressBytes();
+			byte[] IPBytes = IP.GetAddressBytes();
+			byte[] SubnetMaskBytes = SubnetMask.GetAddressBytes();
+			byte[] CompareIPBytes = CompareIP.GetAddressBytes();
 			for (int i = 0; i < 4; i++)
 			{
-				if ((int)(addressBytes[i] & addressBytes2[i]) != (int)(addressBytes3[i] & addressBytes2[i]))
+				if ((IPBytes[i] & SubnetMaskBytes[i]) != (CompareIPBytes[i] & SubnetMaskBytes[i]))
 				{
 					result = false;
 				}
@@ -141,17 +141,17 @@ namespace solteTra
 
 		private static string SizeSuffix(ulong value, int decimalPlaces = 1)
 		{
-			int num = 0;
-			decimal num2 = value;
+			int SuffixIndex = 0;
+			decimal Size = value;
 			// The rounded value is compared, so a value that would display as "1000.0" moves up to
 			// the next unit. For example, 1,536,000 becomes 1500 and then 1.46, giving "1.46 MB".
 			// The largest ulong value reaches only "EB", so the index stays inside SizeSuffixes.
-			while (Math.Round(num2, decimalPlaces) >= 1000m)
+			while (Math.Round(Size, decimalPlaces) >= 1000m)
 			{
-				num2 /= 1024m;
-				num++;
+				Size /= 1024m;
+				SuffixIndex++;
 			}
-			return string.Format("{0:n" + decimalPlaces.ToString() + "} {1}", num2, FormRecorder.SizeSuffixes[num]);
+			return string.Format("{0:n" + decimalPlaces.ToString() + "} {1}", Size, FormRecorder.SizeSuffixes[SuffixIndex]);
 		}
 
 		/// <summary>
@@ -248,12 +248,12 @@ namespace solteTra
 							// characters. For example, "SIZE1048576" parses to 1048576 and is
 							// shown as "1 MB  (1,048,576)".
 							string FileSizeText = trigger.Data.Substring(4, Math.Min(507, trigger.Data.Length - 4));
-							ulong num;
-							if (!ulong.TryParse(FileSizeText, out num))
+							ulong FileSize;
+							if (!ulong.TryParse(FileSizeText, out FileSize))
 							{
 								return;
 							}
-							FileSizeText = FormRecorder.SizeSuffix(num, 0) + "  (" + num.ToString("###,###,###,##0") + ")";
+							FileSizeText = FormRecorder.SizeSuffix(FileSize, 0) + "  (" + FileSize.ToString("###,###,###,##0") + ")";
 							this.labelCaptureFileSize.Invoke(new MethodInvoker(delegate()
 							{
 								this.labelCaptureFileSize.Text = FileSizeText;
@@ -294,7 +294,7 @@ namespace solteTra
 						}
 						// Data that does not start with "show" leaves show at 0, so on a non-zero
 						// subkey the next-show combo selects "None".
-						this.EnableDisableControls(show, (int)trigger.SubKey);
+						this.EnableDisableControls(show, trigger.SubKey);
 						return;
 					}
 					else if (trigger.Key == 7)
@@ -370,16 +370,16 @@ namespace solteTra
 				// The show-select trigger is enqueued before the command trigger, so the node has
 				// the show number before it acts. Broadcast mode still uses the selected node's
 				// port.
-				ArtNetTrigger artNetTrigger = new ArtNetTrigger(106, 107, 3, (byte)this.comboBoxShowNumber.SelectedIndex, "");
-				ArtNetTrigger artNetTrigger2 = new ArtNetTrigger(106, 107, 2, 71, "");
+				ArtNetTrigger SelectShowTrigger = new ArtNetTrigger(106, 107, 3, (byte)this.comboBoxShowNumber.SelectedIndex, "");
+				ArtNetTrigger PlayTrigger = new ArtNetTrigger(106, 107, 2, 71, "");
 				if (this.radioButtonRPAllDevices.Checked)
 				{
-					this._Communicator.EnqueuePacket(artNetTrigger, new IPEndPoint(this._NetworkAdapter.Broadcast, (int)this._SelectedDevice.Properties.Port));
-					this._Communicator.EnqueuePacket(artNetTrigger2, new IPEndPoint(this._NetworkAdapter.Broadcast, (int)this._SelectedDevice.Properties.Port));
+					this._Communicator.EnqueuePacket(SelectShowTrigger, new IPEndPoint(this._NetworkAdapter.Broadcast, this._SelectedDevice.Properties.Port));
+					this._Communicator.EnqueuePacket(PlayTrigger, new IPEndPoint(this._NetworkAdapter.Broadcast, this._SelectedDevice.Properties.Port));
 					return;
 				}
-				this._Communicator.EnqueuePacket(artNetTrigger, new IPEndPoint(this._SelectedDevice.Properties.IP, (int)this._SelectedDevice.Properties.Port));
-				this._Communicator.EnqueuePacket(artNetTrigger2, new IPEndPoint(this._SelectedDevice.Properties.IP, (int)this._SelectedDevice.Properties.Port));
+				this._Communicator.EnqueuePacket(SelectShowTrigger, new IPEndPoint(this._SelectedDevice.Properties.IP, this._SelectedDevice.Properties.Port));
+				this._Communicator.EnqueuePacket(PlayTrigger, new IPEndPoint(this._SelectedDevice.Properties.IP, this._SelectedDevice.Properties.Port));
 			}
 		}
 
@@ -387,22 +387,22 @@ namespace solteTra
 		{
 			if (this._SelectedDevice != null && this._NetworkAdapter != null)
 			{
-				ArtNetTrigger artNetTrigger = new ArtNetTrigger(106, 107, 2, 83, "");
+				ArtNetTrigger StopTrigger = new ArtNetTrigger(106, 107, 2, 83, "");
 				if (this.radioButtonRPAllDevices.Checked)
 				{
-					this._Communicator.EnqueuePacket(artNetTrigger, new IPEndPoint(this._NetworkAdapter.Broadcast, (int)this._SelectedDevice.Properties.Port));
+					this._Communicator.EnqueuePacket(StopTrigger, new IPEndPoint(this._NetworkAdapter.Broadcast, this._SelectedDevice.Properties.Port));
 				}
 				else
 				{
-					this._Communicator.EnqueuePacket(artNetTrigger, new IPEndPoint(this._SelectedDevice.Properties.IP, (int)this._SelectedDevice.Properties.Port));
+					this._Communicator.EnqueuePacket(StopTrigger, new IPEndPoint(this._SelectedDevice.Properties.IP, this._SelectedDevice.Properties.Port));
 				}
 			}
 			// A red Record button marks a recording in progress. After stopping, the capture size
 			// is requested from the selected node only, even in broadcast mode.
 			if (this.buttonRecord.BackColor == Color.Red)
 			{
-				ArtNetTrigger artNetTrigger2 = new ArtNetTrigger(106, 107, 5, (byte)this.comboBoxShowNumber.SelectedIndex, "SIZE");
-				this._Communicator.EnqueuePacket(artNetTrigger2, new IPEndPoint(this._SelectedDevice.Properties.IP, (int)this._SelectedDevice.Properties.Port));
+				ArtNetTrigger SizeTrigger = new ArtNetTrigger(106, 107, 5, (byte)this.comboBoxShowNumber.SelectedIndex, "SIZE");
+				this._Communicator.EnqueuePacket(SizeTrigger, new IPEndPoint(this._SelectedDevice.Properties.IP, this._SelectedDevice.Properties.Port));
 			}
 			this.buttonRecord.BackColor = Color.Transparent;
 		}
@@ -411,19 +411,19 @@ namespace solteTra
 		{
 			if (this._SelectedDevice != null && this._NetworkAdapter != null && this.comboBoxShowNumber.SelectedIndex >= 0)
 			{
-				ArtNetTrigger artNetTrigger = new ArtNetTrigger(106, 107, 3, (byte)this.comboBoxShowNumber.SelectedIndex, "");
-				ArtNetTrigger artNetTrigger2 = new ArtNetTrigger(106, 107, 2, 82, "");
+				ArtNetTrigger SelectShowTrigger = new ArtNetTrigger(106, 107, 3, (byte)this.comboBoxShowNumber.SelectedIndex, "");
+				ArtNetTrigger RecordTrigger = new ArtNetTrigger(106, 107, 2, 82, "");
 				// Turning the button red is what makes buttonStop request the new file size
 				// afterwards.
 				this.buttonRecord.BackColor = Color.Red;
 				if (this.radioButtonRPAllDevices.Checked)
 				{
-					this._Communicator.EnqueuePacket(artNetTrigger, new IPEndPoint(this._NetworkAdapter.Broadcast, (int)this._SelectedDevice.Properties.Port));
-					this._Communicator.EnqueuePacket(artNetTrigger2, new IPEndPoint(this._NetworkAdapter.Broadcast, (int)this._SelectedDevice.Properties.Port));
+					this._Communicator.EnqueuePacket(SelectShowTrigger, new IPEndPoint(this._NetworkAdapter.Broadcast, this._SelectedDevice.Properties.Port));
+					this._Communicator.EnqueuePacket(RecordTrigger, new IPEndPoint(this._NetworkAdapter.Broadcast, this._SelectedDevice.Properties.Port));
 					return;
 				}
-				this._Communicator.EnqueuePacket(artNetTrigger, new IPEndPoint(this._SelectedDevice.Properties.IP, (int)this._SelectedDevice.Properties.Port));
-				this._Communicator.EnqueuePacket(artNetTrigger2, new IPEndPoint(this._SelectedDevice.Properties.IP, (int)this._SelectedDevice.Properties.Port));
+				this._Communicator.EnqueuePacket(SelectShowTrigger, new IPEndPoint(this._SelectedDevice.Properties.IP, this._SelectedDevice.Properties.Port));
+				this._Communicator.EnqueuePacket(RecordTrigger, new IPEndPoint(this._SelectedDevice.Properties.IP, this._SelectedDevice.Properties.Port));
 			}
 		}
 
@@ -432,7 +432,7 @@ namespace solteTra
 			if (this._SelectedDevice != null)
 			{
 				ArtNetTrigger p = new ArtNetTrigger(106, 107, 4, 67, "");
-				this._Communicator.EnqueuePacket(p, new IPEndPoint(this._SelectedDevice.Properties.IP, (int)this._SelectedDevice.Properties.Port));
+				this._Communicator.EnqueuePacket(p, new IPEndPoint(this._SelectedDevice.Properties.IP, this._SelectedDevice.Properties.Port));
 			}
 		}
 
@@ -448,13 +448,13 @@ namespace solteTra
 					this.labelCaptureFileSize.Text = "";
 				}
 				ArtNetTrigger p = new ArtNetTrigger(106, 107, 6, (byte)this.comboBoxShowNumber.SelectedIndex, "");
-				this._Communicator.EnqueuePacket(p, new IPEndPoint(this._SelectedDevice.Properties.IP, (int)this._SelectedDevice.Properties.Port));
+				this._Communicator.EnqueuePacket(p, new IPEndPoint(this._SelectedDevice.Properties.IP, this._SelectedDevice.Properties.Port));
 				ArtNetTrigger p2 = new ArtNetTrigger(106, 107, 7, (byte)this.comboBoxShowNumber.SelectedIndex, "");
-				this._Communicator.EnqueuePacket(p2, new IPEndPoint(this._SelectedDevice.Properties.IP, (int)this._SelectedDevice.Properties.Port));
+				this._Communicator.EnqueuePacket(p2, new IPEndPoint(this._SelectedDevice.Properties.IP, this._SelectedDevice.Properties.Port));
 				if (this.comboBoxShowNumber.SelectedIndex > 0)
 				{
 					ArtNetTrigger p3 = new ArtNetTrigger(106, 107, 5, (byte)this.comboBoxShowNumber.SelectedIndex, "SIZE");
-					this._Communicator.EnqueuePacket(p3, new IPEndPoint(this._SelectedDevice.Properties.IP, (int)this._SelectedDevice.Properties.Port));
+					this._Communicator.EnqueuePacket(p3, new IPEndPoint(this._SelectedDevice.Properties.IP, this._SelectedDevice.Properties.Port));
 				}
 			}
 		}
@@ -462,9 +462,9 @@ namespace solteTra
 		private void buttonFreeSpace_Click(object sender, EventArgs e)
 		{
 			ArtNetTrigger p = new ArtNetTrigger(106, 107, 4, 83, "");
-			this._Communicator.EnqueuePacket(p, new IPEndPoint(this._SelectedDevice.Properties.IP, (int)this._SelectedDevice.Properties.Port));
+			this._Communicator.EnqueuePacket(p, new IPEndPoint(this._SelectedDevice.Properties.IP, this._SelectedDevice.Properties.Port));
 			ArtNetTrigger p2 = new ArtNetTrigger(106, 107, 4, 86, "");
-			this._Communicator.EnqueuePacket(p2, new IPEndPoint(this._SelectedDevice.Properties.IP, (int)this._SelectedDevice.Properties.Port));
+			this._Communicator.EnqueuePacket(p2, new IPEndPoint(this._SelectedDevice.Properties.IP, this._SelectedDevice.Properties.Port));
 		}
 
 		private void buttonUpdateShow_Click(object sender, EventArgs e)
@@ -473,31 +473,30 @@ namespace solteTra
 			{
 				if (this.comboBoxShowNumber.SelectedIndex > 0)
 				{
-					int num = 0;
-					num = this.comboBoxNextShow.SelectedIndex;
-					string text;
+					int NextShow = this.comboBoxNextShow.SelectedIndex;
+					string NextShowText;
 					// "None" (index 0) sends "DELETE" to clear the follow-on. Otherwise the index
 					// is sent zero-padded, so show 12 becomes "show012".
-					if (num > 0)
+					if (NextShow > 0)
 					{
-						text = "show" + num.ToString("000");
+						NextShowText = "show" + NextShow.ToString("000");
 					}
 					else
 					{
-						text = "DELETE";
+						NextShowText = "DELETE";
 					}
-					ArtNetTrigger p = new ArtNetTrigger(106, 107, 6, (byte)this.comboBoxShowNumber.SelectedIndex, text);
-					this._Communicator.EnqueuePacket(p, new IPEndPoint(this._SelectedDevice.Properties.IP, (int)this._SelectedDevice.Properties.Port));
+					ArtNetTrigger p = new ArtNetTrigger(106, 107, 6, (byte)this.comboBoxShowNumber.SelectedIndex, NextShowText);
+					this._Communicator.EnqueuePacket(p, new IPEndPoint(this._SelectedDevice.Properties.IP, this._SelectedDevice.Properties.Port));
 				}
 				else
 				{
 					// Index 0 sends the master script text under key 6 subkey 0. The script box is
 					// capped at 511 characters.
 					ArtNetTrigger p = new ArtNetTrigger(106, 107, 6, 0, this.richTextBoxScriptFile.Text);
-					this._Communicator.EnqueuePacket(p, new IPEndPoint(this._SelectedDevice.Properties.IP, (int)this._SelectedDevice.Properties.Port));
+					this._Communicator.EnqueuePacket(p, new IPEndPoint(this._SelectedDevice.Properties.IP, this._SelectedDevice.Properties.Port));
 				}
 				ArtNetTrigger p2 = new ArtNetTrigger(106, 107, 7, (byte)this.comboBoxShowNumber.SelectedIndex, this.textBoxShowDescription.Text);
-				this._Communicator.EnqueuePacket(p2, new IPEndPoint(this._SelectedDevice.Properties.IP, (int)this._SelectedDevice.Properties.Port));
+				this._Communicator.EnqueuePacket(p2, new IPEndPoint(this._SelectedDevice.Properties.IP, this._SelectedDevice.Properties.Port));
 			}
 		}
 
@@ -508,7 +507,7 @@ namespace solteTra
 				if (MessageBox.Show("Are you sure you want to delete Show " + this.comboBoxShowNumber.SelectedIndex.ToString(), "Delete Show", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 				{
 					ArtNetTrigger p = new ArtNetTrigger(106, 107, 5, (byte)this.comboBoxShowNumber.SelectedIndex, "DELETE");
-					this._Communicator.EnqueuePacket(p, new IPEndPoint(this._SelectedDevice.Properties.IP, (int)this._SelectedDevice.Properties.Port));
+					this._Communicator.EnqueuePacket(p, new IPEndPoint(this._SelectedDevice.Properties.IP, this._SelectedDevice.Properties.Port));
 					return;
 				}
 			}
@@ -516,20 +515,20 @@ namespace solteTra
 			{
 				// The master script is deleted through key 6, not the key 5 used for shows.
 				ArtNetTrigger p = new ArtNetTrigger(106, 107, 6, 0, "DELETE");
-				this._Communicator.EnqueuePacket(p, new IPEndPoint(this._SelectedDevice.Properties.IP, (int)this._SelectedDevice.Properties.Port));
+				this._Communicator.EnqueuePacket(p, new IPEndPoint(this._SelectedDevice.Properties.IP, this._SelectedDevice.Properties.Port));
 			}
 		}
 
 		private void buttonNTPUpdate_Click(object sender, EventArgs e)
 		{
 			ArtNetTrigger p = new ArtNetTrigger(106, 107, 4, 78, "");
-			this._Communicator.EnqueuePacket(p, new IPEndPoint(this._SelectedDevice.Properties.IP, (int)this._SelectedDevice.Properties.Port));
+			this._Communicator.EnqueuePacket(p, new IPEndPoint(this._SelectedDevice.Properties.IP, this._SelectedDevice.Properties.Port));
 		}
 
 		private void buttonHWInfo_Click(object sender, EventArgs e)
 		{
 			ArtNetTrigger p = new ArtNetTrigger(106, 107, 4, 72, "");
-			this._Communicator.EnqueuePacket(p, new IPEndPoint(this._SelectedDevice.Properties.IP, (int)this._SelectedDevice.Properties.Port));
+			this._Communicator.EnqueuePacket(p, new IPEndPoint(this._SelectedDevice.Properties.IP, this._SelectedDevice.Properties.Port));
 		}
 
 		protected override void Dispose(bool disposing)
