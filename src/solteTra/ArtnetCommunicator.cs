@@ -23,7 +23,7 @@ namespace solteTra
         public const int ALTARTNETPORT = 16454;
 
 
-        private int _artnet_port = ARTNETPORT;
+        private int _ArtNetPort = ARTNETPORT;
 
         private UdpClient _UDPClient;
         private BackgroundWorker _ReceiveWorker;
@@ -49,10 +49,10 @@ namespace solteTra
         /// </summary>
         public int NumberDevices { get { return _ArtNetDevices.Count; } }
 
-        public int artnet_port 
+        public int ArtNetPort 
         {
-            get { return _artnet_port; }
-            set {  _artnet_port = value; }
+            get { return _ArtNetPort; }
+            set {  _ArtNetPort = value; }
         }
 
         /// <summary>

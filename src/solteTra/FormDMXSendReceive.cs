@@ -42,7 +42,7 @@ namespace solteTra
             set
             {
                 _AlternateUDP = value;
-                labelBroadcastArtNet.Text = "*Broadcast Art-Net (Port " + _Communicator.artnet_port.ToString() + ")";
+                labelBroadcastArtNet.Text = "*Broadcast Art-Net (Port " + _Communicator.ArtNetPort.ToString() + ")";
                 if (_AlternateUDP)
                 {
                     labelBroadcastArtNet.BackColor = Color.OrangeRed;
@@ -61,9 +61,9 @@ namespace solteTra
 
             _OriginalName = this.Text;
             _Communicator = Communicator;
-            labelBroadcastArtNet.Text = "*Broadcast Art-Net (Port " + Communicator.artnet_port.ToString() + ")";
+            labelBroadcastArtNet.Text = "*Broadcast Art-Net (Port " + Communicator.ArtNetPort.ToString() + ")";
             // 6454 is the standard Art-Net UDP port; any other port gets the warning.
-            if (Communicator.artnet_port != 6454)
+            if (Communicator.ArtNetPort != 6454)
             {
                 labelBroadcastArtNet.BackColor = Color.OrangeRed;
                 labelBroadcastArtNet.Text += "  WARNING! Only syvaLor/LeDMX devices firmware v3.12+ will receive Art-Net streams on alternate UDP port";
@@ -315,7 +315,7 @@ namespace solteTra
                 var PacketDmx = new ArtNetPacketDMX(1, universeSelectorTX.Universe, new List<byte>(dmxDisplayControl.DMXValues));
                 // Broadcasts to every host on the communicator's port, the same port shown in the
                 // label.
-                _Communicator.EnqueuePacket(PacketDmx, new System.Net.IPEndPoint(System.Net.IPAddress.Broadcast, _Communicator.artnet_port));
+                _Communicator.EnqueuePacket(PacketDmx, new System.Net.IPEndPoint(System.Net.IPAddress.Broadcast, _Communicator.ArtNetPort));
                 UpdateReceiveTransmit(); //tells Display to update FPS
             }
         }

@@ -576,10 +576,10 @@ namespace solteTra
             if (_Communicator != null)
             {
                 // The port is chosen from the menu option before rebinding. The label, the colour
-                // and the DMX display must stay in step with artnet_port.
+                // and the DMX display must stay in step with ArtNetPort.
                 if (alternateUDPPortToolStripMenuItem.Checked)
                 {
-                    _Communicator.artnet_port = 16454;
+                    _Communicator.ArtNetPort = 16454;
                     labelUDPPort.Text = "16454";
                     labelFirmwareAltPort.Visible = true;
                     groupBoxUDPPort.BackColor = Color.OrangeRed;
@@ -587,7 +587,7 @@ namespace solteTra
                 }
                 else
                 {
-                    _Communicator.artnet_port = 6454;
+                    _Communicator.ArtNetPort = 6454;
                     labelUDPPort.Text = "6454";
                     labelFirmwareAltPort.Visible = false;
                     groupBoxUDPPort.BackColor = Color.Transparent;
@@ -602,23 +602,23 @@ namespace solteTra
 
                 _Adapter = selectedAdapter;
 
-                // we try to rebind the receiver thread to UDP port artnet_port
+                // we try to rebind the receiver thread to UDP port ArtNetPort
                 try
                 {
-                    _Communicator.ReBind(new System.Net.IPEndPoint(selectedAdapter.IP, _Communicator.artnet_port));
+                    _Communicator.ReBind(new System.Net.IPEndPoint(selectedAdapter.IP, _Communicator.ArtNetPort));
                     // A bound port of 0 after ReBind is treated as a failed bind, not as an
                     // exception.
                     if (_Communicator.BindPoint.Port == 0)
                     {
                         //for backwards compatibility, attempt to bind to the alternate port...
-                        if (_Communicator.artnet_port == 6454)
+                        if (_Communicator.ArtNetPort == 6454)
                         {
-                            _Communicator.artnet_port = 16454;
+                            _Communicator.ArtNetPort = 16454;
                             _DMXDataDisplay.AlternateUDP = true;
                             labelUDPPort.Text = "16454";
                             labelFirmwareAltPort.Visible = true;
                             groupBoxUDPPort.BackColor = Color.OrangeRed;
-                            _Communicator.ReBind(new System.Net.IPEndPoint(selectedAdapter.IP, _Communicator.artnet_port));
+                            _Communicator.ReBind(new System.Net.IPEndPoint(selectedAdapter.IP, _Communicator.ArtNetPort));
                         }
                         if (_Communicator.BindPoint.Port == 0)
                             Error.MessageBox("ArtNet and Alternate UDP ports unavailable");
@@ -628,7 +628,7 @@ namespace solteTra
                     {
                         // With unicast poll on, no broadcast poll is sent here.
                         if (!unicastPollToolStripMenuItem.Checked)
-                            _Communicator.EnqueuePacket(new ArtNetPacketPoll(0, 0), new System.Net.IPEndPoint(System.Net.IPAddress.Broadcast, _Communicator.artnet_port));
+                            _Communicator.EnqueuePacket(new ArtNetPacketPoll(0, 0), new System.Net.IPEndPoint(System.Net.IPAddress.Broadcast, _Communicator.ArtNetPort));
                         _Recorder.NetworkAdapter = selectedAdapter;
                         _DiagnosticsLog.NetworkAdapter = selectedAdapter;
                     }

@@ -145,8 +145,7 @@ namespace solteTra {
             // Month runs 1-12 in DateTime, but the packet field counts from 0, so January is sent
             // as 0.
             packetTimeSync.tm_mon = (byte)(currentTime.Month - 1);        //local month of year 0-11
-            int Year = currentTime.Year;
-            Year = Year - 1900;
+            int Year = currentTime.Year - 1900;
             // Year is counted from 1900 and split into two bytes, high byte first; for example
             // 2024 gives 124, so the high byte is 0 and the low byte is 124.
             packetTimeSync.tm_year_hi = (byte)((Year & 0xff00) >> 8);     //Hibyte(local year since 1900)
@@ -165,7 +164,7 @@ namespace solteTra {
 
             // The time sync is broadcast on the selected adapter's broadcast address, so every
             // device on that subnet receives it, not just the selected one.
-            _Communicator.EnqueuePacket(packetTimeSync, new IPEndPoint(_Adapter.Broadcast, _Communicator.artnet_port));
+            _Communicator.EnqueuePacket(packetTimeSync, new IPEndPoint(_Adapter.Broadcast, _Communicator.ArtNetPort));
         }
 
         private void unicastPollToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -191,8 +190,7 @@ namespace solteTra {
             // _UniverseConfiguration has at least as many entries as PortTypes.
             for (int PortCounter = 0; PortCounter < _SelectedDevice.Properties.PortTypes.Length; PortCounter++) {
                 if (_SelectedDevice.Properties.PortTypes[PortCounter] > 0) {
-                    ArtNet.OperationMode OperationModeInput = (OperationMode.ReceivesACN);
-                    _UniverseConfiguration[PortCounter].OperationMode = OperationModeInput;
+                    _UniverseConfiguration[PortCounter].OperationMode = OperationMode.ReceivesACN;
                 }
             }
 
@@ -201,7 +199,7 @@ namespace solteTra {
             // A null packet means nothing is sent; the mode changes made in the loop stay in
             // _UniverseConfiguration.
             if (PacketSettingsNew != null) {
-                _Communicator.EnqueuePacket(PacketSettingsNew, new IPEndPoint(_SelectedDevice.Properties.IP, (int)_SelectedDevice.Properties.Port));
+                _Communicator.EnqueuePacket(PacketSettingsNew, new IPEndPoint(_SelectedDevice.Properties.IP, _SelectedDevice.Properties.Port));
             }
         }
 
@@ -212,15 +210,14 @@ namespace solteTra {
             // in _UniverseConfiguration as they are.
             for (int PortCounter = 0; PortCounter < _SelectedDevice.Properties.PortTypes.Length; PortCounter++) {
                 if (_SelectedDevice.Properties.PortTypes[PortCounter] > 0) {
-                    ArtNet.OperationMode OperationModeOutput = ArtNet.OperationMode.Transmit;
-                    _UniverseConfiguration[PortCounter].OperationMode = OperationModeOutput;
+                    _UniverseConfiguration[PortCounter].OperationMode = OperationMode.Transmit;
                 }
             }
 
             PacketSettingsNew = CreateSettingsNewPacket(_SelectedDevice);
 
             if (PacketSettingsNew != null) {
-                _Communicator.EnqueuePacket(PacketSettingsNew, new IPEndPoint(_SelectedDevice.Properties.IP, (int)_SelectedDevice.Properties.Port));
+                _Communicator.EnqueuePacket(PacketSettingsNew, new IPEndPoint(_SelectedDevice.Properties.IP, _SelectedDevice.Properties.Port));
             }
         }
         private void alternateUDPPortToolStripMenuItem_CheckedChanged(object sender, EventArgs e) {

@@ -537,14 +537,14 @@ namespace solteTra
             {
                 if (autoDevicePollToolStripMenuItem.Checked)
                 {
-                    _Communicator.EnqueuePacket(new ArtNetPacketPoll(0x0E, _DiagnosticsLog.Priority), new IPEndPoint(IPAddress.Broadcast, _Communicator.artnet_port));
+                    _Communicator.EnqueuePacket(new ArtNetPacketPoll(0x0E, _DiagnosticsLog.Priority), new IPEndPoint(IPAddress.Broadcast, _Communicator.ArtNetPort));
                 }
                 else
                 {
                     if (_Communicator.NumberDevices == 0 || _ShouldPollDevices)
                     {
                         _ShouldPollDevices = false;
-                        _Communicator.EnqueuePacket(new ArtNetPacketPoll(0x0E, _DiagnosticsLog.Priority), new IPEndPoint(IPAddress.Broadcast, _Communicator.artnet_port));
+                        _Communicator.EnqueuePacket(new ArtNetPacketPoll(0x0E, _DiagnosticsLog.Priority), new IPEndPoint(IPAddress.Broadcast, _Communicator.ArtNetPort));
                     }
                 }
             }
@@ -705,7 +705,7 @@ namespace solteTra
                 _FirstSearch = true;
                 // Only on the first search: port 16454 with no devices found and unicast off means
                 // the alternate UDP port is in use, so the user is warned once.
-                if (_Communicator.artnet_port == 16454 && listViewDevices.Items.Count == 0 && !unicastPollToolStripMenuItem.Checked)
+                if (_Communicator.ArtNetPort == 16454 && listViewDevices.Items.Count == 0 && !unicastPollToolStripMenuItem.Checked)
                 {
                     MessageBox.Show("Another application is using the ArtNet UDP port\n\nsyvaLor Configuration alternate UDP port activated\n*** Requires firmware 3.12+ ***", "ArtNet UDP Port", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
@@ -722,11 +722,11 @@ namespace solteTra
 
             if (unicastPollToolStripMenuItem.Checked)
             {
-                _Communicator.EnqueuePacket(new ArtNetPacketPoll(0x0E, _DiagnosticsLog.Priority), new IPEndPoint(IPAddress.Parse(textBoxUnicastPollIP.Text), _Communicator.artnet_port));
+                _Communicator.EnqueuePacket(new ArtNetPacketPoll(0x0E, _DiagnosticsLog.Priority), new IPEndPoint(IPAddress.Parse(textBoxUnicastPollIP.Text), _Communicator.ArtNetPort));
             }
             else
             {
-                _Communicator.EnqueuePacket(new ArtNetPacketPoll(0x0E, _DiagnosticsLog.Priority), new IPEndPoint(IPAddress.Broadcast, _Communicator.artnet_port));
+                _Communicator.EnqueuePacket(new ArtNetPacketPoll(0x0E, _DiagnosticsLog.Priority), new IPEndPoint(IPAddress.Broadcast, _Communicator.ArtNetPort));
             }
         }
 

@@ -439,12 +439,12 @@ namespace solteTra
 				if (alternateUDPPortToolStripMenuItem.Checked)
 				{
 					_Communicator = new ArtnetCommunicator(new IPEndPoint(NetworkAdapter.IP, 16454));
-					_Communicator.artnet_port = 16454;
+					_Communicator.ArtNetPort = 16454;
 				}
 				else
 				{
 					_Communicator = new ArtnetCommunicator(new IPEndPoint(NetworkAdapter.IP, 6454));
-					_Communicator.artnet_port = 6454;
+					_Communicator.ArtNetPort = 6454;
 				}
 
 				// The handlers are attached before any packet is queued, so replies to the first
@@ -456,18 +456,18 @@ namespace solteTra
 				// A bind port of 0 is treated as a failed bind. The fallback to the alternate port
 				// runs only when the standard port was requested, so a failure on the alternate
 				// port goes straight to the error below without retrying 6454.
-				if (_Communicator.BindPoint.Port == 0 && _Communicator.artnet_port == 6454)
+				if (_Communicator.BindPoint.Port == 0 && _Communicator.ArtNetPort == 6454)
 				{
-					// Switching ports here changes the label, the warning colour and artnet_port
+					// Switching ports here changes the label, the warning colour and ArtNetPort
 					// together. The broadcast poll and the dialogs created below all read
-					// artnet_port, so it must be set before the ReBind call and before the first
+					// ArtNetPort, so it must be set before the ReBind call and before the first
 					// packet is queued.
-					_Communicator.artnet_port = 16454;
+					_Communicator.ArtNetPort = 16454;
 					labelUDPPort.Text = "16454";
 					labelFirmwareAltPort.Visible = true;
 					groupBoxUDPPort.BackColor = Color.OrangeRed;
 
-					_Communicator.ReBind(new IPEndPoint(NetworkAdapter.IP, _Communicator.artnet_port));
+					_Communicator.ReBind(new IPEndPoint(NetworkAdapter.IP, _Communicator.ArtNetPort));
 				}
 
 				// If the bind still failed, the form still finishes building with an unbound
@@ -481,9 +481,9 @@ namespace solteTra
 				// poll to unicast IP address.
 				if (!unicastPollToolStripMenuItem.Checked)
 				{
-					// The broadcast poll uses artnet_port, so it goes out on whichever port the
+					// The broadcast poll uses ArtNetPort, so it goes out on whichever port the
 					// bind finally succeeded on.
-					_Communicator.EnqueuePacket(new ArtNetPacketPoll(0, 0), new IPEndPoint(IPAddress.Broadcast, _Communicator.artnet_port));
+					_Communicator.EnqueuePacket(new ArtNetPacketPoll(0, 0), new IPEndPoint(IPAddress.Broadcast, _Communicator.ArtNetPort));
 				}
 
                 _DMXDataDisplay = new FormDMXSendReceive(_Communicator);

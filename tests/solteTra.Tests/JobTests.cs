@@ -191,14 +191,14 @@ namespace solteTra.Tests
             // As in the program: the communicator's workers start outside the runner's own context.
             SynchronizationContext.SetSynchronizationContext(null);
             var communicator = new ArtnetCommunicator(new IPEndPoint(IPAddress.Parse("2.0.0.1"), ArtnetCommunicator.ALTARTNETPORT));
-            communicator.artnet_port = ArtnetCommunicator.ALTARTNETPORT;
+            communicator.ArtNetPort = ArtnetCommunicator.ALTARTNETPORT;
             var found = new ManualResetEvent(false);
             var settingsRead = new ManualResetEvent(false);
             ArtNetDevice device = null;
             communicator.DeviceListUpdatedEvent += devices => { device = devices.FirstOrDefault(d => d.Properties.IP.Equals(Node)); if (device != null) found.Set(); };
             communicator.ReceivedArtNetPacketEvent += packet => { if (packet is ArtNetPacketSettingsNew && packet.Source.Equals(Node)) settingsRead.Set(); };
 
-            communicator.EnqueuePacket(new ArtNetPacketPoll(0x0E, 0), new IPEndPoint(IPAddress.Broadcast, communicator.artnet_port));
+            communicator.EnqueuePacket(new ArtNetPacketPoll(0x0E, 0), new IPEndPoint(IPAddress.Broadcast, communicator.ArtNetPort));
             Assert.True(found.WaitOne(5000));
             Assert.Equal(ArtnetCommunicator.ALTARTNETPORT, (int)device.Properties.Port);
 
