@@ -678,14 +678,14 @@ namespace solteTra
                     addr[0] = 10;
                     // For example, MAC byte 3 = 0x20 (32) and Oem = 0x0123 give 32 + 0x23 (35) +
                     // 0x01 (1) = 68, so the address is 10.68.MAC4.MAC5.
-                    var temp = mac[3] + (Device.Properties.Oem & 0xFF) + (Device.Properties.Oem >> 8);
+                    var SecondOctet = mac[3] + (Device.Properties.Oem & 0xFF) + (Device.Properties.Oem >> 8);
                     // The loop reduces the sum modulo 256. Without it, Convert.ToByte would throw
                     // on a sum of 256 or more. For example, 200 + 100 + 1 = 301 wraps to 45.
-                    while (temp > 255)
+                    while (SecondOctet > 255)
                     {
-                        temp = temp - 256;
+                        SecondOctet = SecondOctet - 256;
                     }
-                    addr[1] = Convert.ToByte(temp);
+                    addr[1] = Convert.ToByte(SecondOctet);
                     addr[2] = mac[4];
                     addr[3] = mac[5];
 

@@ -44,7 +44,7 @@ namespace solteTra
 
                 // The discovery slider's meaning depends on the mode, so it is relabelled on every
                 // change.
-                discoveryPeriodLabel();
+                UpdateDiscoveryPeriodLabel();
                 labelSingleIP.Visible = this.textBoxSingleIP.Visible;
             }
         }
@@ -606,7 +606,7 @@ namespace solteTra
             }
 
 
-            discoveryPeriodLabel();
+            UpdateDiscoveryPeriodLabel();
         }
 
         private void radioButtonReceivesACN_CheckedChanged(object sender, EventArgs e)
@@ -617,14 +617,14 @@ namespace solteTra
                 this.labelSingleIP.Visible = this.textBoxSingleIP.Visible;
             }
 
-            discoveryPeriodLabel();
+            UpdateDiscoveryPeriodLabel();
         }
 
         /// <summary>
         /// In sACN receive mode, the discovery-period slider is reused for sACN priority, and
         /// DiscoveryPeriod then carries the priority. Packet spacing is hidden in that mode.
         /// </summary>
-        private void discoveryPeriodLabel()
+        private void UpdateDiscoveryPeriodLabel()
         {
             if (this.radioButtonReceivesACN.Checked == true)
             {
@@ -656,7 +656,7 @@ namespace solteTra
 
         private void radioButtonTransmit_CheckedChanged(object sender, EventArgs e)
         {
-            discoveryPeriodLabel();
+            UpdateDiscoveryPeriodLabel();
         }
 
         #endregion
