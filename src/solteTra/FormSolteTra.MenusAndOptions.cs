@@ -186,38 +186,42 @@ namespace solteTra {
         private void buttonIN_Click(object sender, EventArgs e) {
             ArtNetPacketSettingsNew PacketSettingsNew;
 
-            // Only ports with a type above zero are changed; the loop assumes
-            // _UniverseConfiguration has at least as many entries as PortTypes.
-            for (int PortCounter = 0; PortCounter < _SelectedDevice.Properties.PortTypes.Length; PortCounter++) {
-                if (_SelectedDevice.Properties.PortTypes[PortCounter] > 0) {
-                    _UniverseConfiguration[PortCounter].OperationMode = OperationMode.ReceivesACN;
+            if (_SelectedDevice != null) {
+                // Only ports with a type above zero are changed; the loop assumes
+                // _UniverseConfiguration has at least as many entries as PortTypes.
+                for (int PortCounter = 0; PortCounter < _SelectedDevice.Properties.PortTypes.Length; PortCounter++) {
+                    if (_SelectedDevice.Properties.PortTypes[PortCounter] > 0) {
+                        _UniverseConfiguration[PortCounter].OperationMode = OperationMode.ReceivesACN;
+                    }
                 }
-            }
 
-            PacketSettingsNew = CreateSettingsNewPacket(_SelectedDevice);
+                PacketSettingsNew = CreateSettingsNewPacket(_SelectedDevice);
 
-            // A null packet means nothing is sent; the mode changes made in the loop stay in
-            // _UniverseConfiguration.
-            if (PacketSettingsNew != null) {
-                _Communicator.EnqueuePacket(PacketSettingsNew, new IPEndPoint(_SelectedDevice.Properties.IP, _SelectedDevice.Properties.Port));
+                // A null packet means nothing is sent; the mode changes made in the loop stay in
+                // _UniverseConfiguration.
+                if (PacketSettingsNew != null) {
+                    _Communicator.EnqueuePacket(PacketSettingsNew, new IPEndPoint(_SelectedDevice.Properties.IP, _SelectedDevice.Properties.Port));
+                }
             }
         }
 
         private void buttonOUT_Click(object sender, EventArgs e) {
             ArtNetPacketSettingsNew PacketSettingsNew;
 
-            // Only ports with a type above zero are switched to output, leaving the other entries
-            // in _UniverseConfiguration as they are.
-            for (int PortCounter = 0; PortCounter < _SelectedDevice.Properties.PortTypes.Length; PortCounter++) {
-                if (_SelectedDevice.Properties.PortTypes[PortCounter] > 0) {
-                    _UniverseConfiguration[PortCounter].OperationMode = OperationMode.Transmit;
+            if (_SelectedDevice != null) {
+                // Only ports with a type above zero are switched to output, leaving the other entries
+                // in _UniverseConfiguration as they are.
+                for (int PortCounter = 0; PortCounter < _SelectedDevice.Properties.PortTypes.Length; PortCounter++) {
+                    if (_SelectedDevice.Properties.PortTypes[PortCounter] > 0) {
+                        _UniverseConfiguration[PortCounter].OperationMode = OperationMode.Transmit;
+                    }
                 }
-            }
 
-            PacketSettingsNew = CreateSettingsNewPacket(_SelectedDevice);
+                PacketSettingsNew = CreateSettingsNewPacket(_SelectedDevice);
 
-            if (PacketSettingsNew != null) {
-                _Communicator.EnqueuePacket(PacketSettingsNew, new IPEndPoint(_SelectedDevice.Properties.IP, _SelectedDevice.Properties.Port));
+                if (PacketSettingsNew != null) {
+                    _Communicator.EnqueuePacket(PacketSettingsNew, new IPEndPoint(_SelectedDevice.Properties.IP, _SelectedDevice.Properties.Port));
+                }
             }
         }
         private void alternateUDPPortToolStripMenuItem_CheckedChanged(object sender, EventArgs e) {

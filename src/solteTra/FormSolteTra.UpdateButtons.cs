@@ -584,13 +584,16 @@ namespace solteTra
         private void quitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Each helper window is told to exit before it is closed, and the application exits
-            // last.
-            _DMXDataDisplay.exitApp();
-            _DMXDataDisplay.Close();
-            _DiagnosticsLog.exitApp();
-            _DiagnosticsLog.Close();
-            _Recorder.exitApp();
-            _Recorder.Close();
+            // last. With no adapter the windows were never created.
+            if (_DMXDataDisplay != null)
+            {
+                _DMXDataDisplay.exitApp();
+                _DMXDataDisplay.Close();
+                _DiagnosticsLog.exitApp();
+                _DiagnosticsLog.Close();
+                _Recorder.exitApp();
+                _Recorder.Close();
+            }
             Application.Exit();
         }
 

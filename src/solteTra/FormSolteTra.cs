@@ -419,8 +419,9 @@ namespace solteTra
                 AllAdapterConfigurations = ArtnetCommunicator.GetLocalIPAddresses();
             }
 
-            // With no adapters found, no communicator, timer or dialogs are created. Polling and
-            // DMX display are disabled so those fields are never used while still null.
+            // With no adapters found, no communicator, timer or dialogs are created. Polling, the
+            // windows, unicast poll, time and factory reset are disabled so those fields are never
+            // used while still null.
             if (AllAdapterConfigurations.Count > 0)
             {
                 foreach (NetworkAdapterSettings AdapterConfiguration in AllAdapterConfigurations)
@@ -518,6 +519,11 @@ namespace solteTra
                 comboBoxNetworkAdapter.Enabled = false;
                 buttonPoll.Enabled = false;
                 dMXDisplayToolStripMenuItem.Enabled = false;
+                diagnosticsLogToolStripMenuItem.Enabled = false;
+                recorderControlsToolStripMenuItem.Enabled = false;
+                unicastPollToolStripMenuItem.Enabled = false;
+                artNetTimeToolStripMenuItem.Enabled = false;
+                factoryResetToolStripMenuItem.Enabled = false;
 			}
 		}
 		#endregion

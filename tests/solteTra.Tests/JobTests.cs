@@ -252,6 +252,9 @@ namespace solteTra.Tests
         [Fact]
         public void NetworkPortSnapshotPixelRecorderAndNameUpdatesReachTheNode()
         {
+            // All IN with no node selected does nothing and leaves the window open.
+            Ui(() => _Form.UpdateSelectedDevice(null));
+            Press("tabPageNetworkSettings", () => Control<Button>("buttonIN"));
             SelectNode();
             var universe = Control<UniverseConfiguration>("universeConfiguration1");
             // An emptied universe box (prompt spaces under Mono) leaves the window open, and so does one
